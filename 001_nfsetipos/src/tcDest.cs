@@ -1743,4 +1743,104 @@ namespace nfsetipos
             }
         }
     }
+
+    public enum tcTipoDocumentoIdentificacao
+    {
+        NIF,
+        CPF,
+        CNPJ,
+        cNaoNIF
+    }
+
+    public enum tcDocumentosChoiceType
+    {
+        docFiscalOutro,
+        dFeNacional,
+        docOutro
+    }
+
+    public class tcDestEnd
+    {
+        private object itemField;
+
+        [XmlElement("endNac", typeof(tcEndNac))]
+        [XmlElement("endExt", typeof(tcEndExt))]
+        public object Item
+        {
+            get
+            {
+                return this.itemField;
+            }
+            set
+            {
+                this.itemField = value;
+            }
+        }
+    }
+
+    public class tcImovelEnd
+    {
+        private object itemField;
+
+        [XmlElement("CEP", typeof(string))]
+        [XmlElement("endExt", typeof(tcImovelEndExt))]
+        public object Item
+        {
+            get
+            {
+                return this.itemField;
+            }
+            set
+            {
+                this.itemField = value;
+            }
+        }
+    }
+
+    public class tcFornec
+    {
+        private string itemField;
+        private tcTipoDocumentoIdentificacao itemElementNameField;
+        private string xNomeField;
+
+        [XmlElement("NIF", typeof(string))]
+        [XmlElement("CPF", typeof(string))]
+        [XmlElement("CNPJ", typeof(string))]
+        [XmlElement("cNaoNIF", typeof(string))]
+        [XmlChoiceIdentifier("ItemElementName")]
+        public string Item
+        {
+            get
+            {
+                return this.itemField;
+            }
+            set
+            {
+                this.itemField = value;
+            }
+        }
+        [XmlIgnore]
+        public tcTipoDocumentoIdentificacao ItemElementName
+        {
+            get
+            {
+                return this.itemElementNameField;
+            }
+            set
+            {
+                this.itemElementNameField = value;
+            }
+        }
+        public string xNome
+        {
+            get
+            {
+                return this.xNomeField;
+            }
+            set
+            {
+                this.xNomeField = value;
+            }
+        }
+    }
 }
