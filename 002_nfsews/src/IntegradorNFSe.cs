@@ -17,9 +17,9 @@ namespace nfsews {
       // One lock shared by every web method, so only one request runs at a time across the whole
       // service. The static Log and the process-wide current directory below depend on this.
       lock (IntegradorNFSe.objLock) {
-        // CodeBase is a file URI, so Uri.LocalPath turns it into a plain path to the folder
-        // holding this assembly.
-        string caminho = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase)).LocalPath;
+        // CodeBase is a file URI, so Uri.LocalPath turns it into a plain path to this assembly,
+        // and GetDirectoryName gives the folder holding it.
+        string caminho = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
         // The current directory is shared by the whole process, so it is set inside the lock.
         // Relative paths opened later by Log or the handler then resolve against the assembly
         // folder.
@@ -70,7 +70,7 @@ namespace nfsews {
     public string BeltaroConsultarLoteRps(string envio) {
       string retorno = "Metodo nao implementado";
       lock (IntegradorNFSe.objLock) {
-        string caminho = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase)).LocalPath;
+        string caminho = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
         Directory.SetCurrentDirectory(caminho);
         try {
           XmlDocument doc = new XmlDocument();
@@ -101,7 +101,7 @@ namespace nfsews {
     public string BeltaroEnviarLoteRpsSincrono(string envio) {
       string retorno = "Metodo nao implementado";
       lock (IntegradorNFSe.objLock) {
-        string caminho = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase)).LocalPath;
+        string caminho = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
         Directory.SetCurrentDirectory(caminho);
         try {
           XmlDocument doc = new XmlDocument();
@@ -118,7 +118,7 @@ namespace nfsews {
           BeltaroEnviarLoteRpsSincronoImpl metodo = new BeltaroEnviarLoteRpsSincronoImpl();
           retorno = metodo.executa(envio);
         } catch (Exception e) {
-          retorno = Rotinas.RetornaExcecao("ConsultarLoteRps", e.ToString());
+          retorno = Rotinas.RetornaExcecao("EnviarLoteRpsSincrono", e.ToString());
           Log.WriteLine(e.ToString());
         }
         Log.WriteLine("INTEGRADOR_NFSE BeltaroEnviarLoteRpsSincrono RESPOSTA\r\n" + retorno);
@@ -132,7 +132,7 @@ namespace nfsews {
     public string BeltaroCancelarNfse(string envio) {
       string retorno = "Metodo nao implementado";
       lock (IntegradorNFSe.objLock) {
-        string caminho = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase)).LocalPath;
+        string caminho = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
         Directory.SetCurrentDirectory(caminho);
         try {
           XmlDocument doc = new XmlDocument();
@@ -163,7 +163,7 @@ namespace nfsews {
     public string BeltaroConsultarNfseRps(string envio) {
       string retorno = "Metodo nao implementado";
       lock (IntegradorNFSe.objLock) {
-        string caminho = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase)).LocalPath;
+        string caminho = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
         Directory.SetCurrentDirectory(caminho);
         try {
           XmlDocument doc = new XmlDocument();
@@ -194,7 +194,7 @@ namespace nfsews {
     public string BeltaroConsultarNfse(string envio) {
       string retorno = "Metodo nao implementado";
       lock (IntegradorNFSe.objLock) {
-        string caminho = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase)).LocalPath;
+        string caminho = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
         Directory.SetCurrentDirectory(caminho);
         try {
           XmlDocument doc = new XmlDocument();
@@ -225,7 +225,7 @@ namespace nfsews {
     public string BeltaroImprimeRps(string envio) {
       string retorno = "Metodo nao implementado";
       lock (IntegradorNFSe.objLock) {
-        string caminho = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase)).LocalPath;
+        string caminho = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
         Directory.SetCurrentDirectory(caminho);
         try {
           XmlDocument doc = new XmlDocument();
@@ -256,7 +256,7 @@ namespace nfsews {
     public string BeltaroImprimeNfse(string envio) {
       string retorno = "Metodo nao implementado";
       lock (IntegradorNFSe.objLock) {
-        string caminho = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase)).LocalPath;
+        string caminho = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
         Directory.SetCurrentDirectory(caminho);
         try {
           XmlDocument doc = new XmlDocument();
