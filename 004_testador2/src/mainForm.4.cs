@@ -53,8 +53,8 @@ namespace testador2
 
             valor.EnviarLoteRpsEnvio.LoteRps.CpfCnpj = new tcCpfCnpj();
             // Eleven characters or fewer mark a CPF and more mark a CNPJ. Example: an 11-digit
-            // value becomes cpf and a 14-digit value becomes cnpj.
-            valor.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.ItemElementName = (ValorString(tbCnpj.Text).Length <= 11 ? ItemChoiceType.cpf : ItemChoiceType.cnpj);
+            // value becomes Cpf and a 14-digit value becomes Cnpj.
+            valor.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.ItemElementName = (ValorString(tbCnpj.Text).Length <= 11 ? ItemChoiceType.Cpf : ItemChoiceType.Cnpj);
             valor.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.Item = tbCnpj.Text;
 
             valor.EnviarLoteRpsEnvio.LoteRps.InscricaoMunicipal = tbInscricaoMunicipal.Text;
@@ -508,7 +508,7 @@ namespace testador2
                 valor.ComplementoLote.DadosPrestador = new tcDadosPrestador();
                 valor.ComplementoLote.DadosPrestador.IdentificacaoPrestador = new tcIdentificacaoPrestador();
                 valor.ComplementoLote.DadosPrestador.IdentificacaoPrestador.CpfCnpj = new tcCpfCnpj();
-                valor.ComplementoLote.DadosPrestador.IdentificacaoPrestador.CpfCnpj.ItemElementName = (ValorString(tbCnpj.Text).Length <= 11 ? ItemChoiceType.cpf : ItemChoiceType.cnpj);
+                valor.ComplementoLote.DadosPrestador.IdentificacaoPrestador.CpfCnpj.ItemElementName = (ValorString(tbCnpj.Text).Length <= 11 ? ItemChoiceType.Cpf : ItemChoiceType.Cnpj);
                 valor.ComplementoLote.DadosPrestador.IdentificacaoPrestador.CpfCnpj.Item = ValorString(tbCnpj.Text);
                 valor.ComplementoLote.DadosPrestador.IdentificacaoPrestador.InscricaoMunicipal = tbInscricaoMunicipal.Text;
                 valor.ComplementoLote.DadosPrestador.RazaoSocial = ValorString(tbRazaoPrestador.Text);

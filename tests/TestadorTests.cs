@@ -1,0 +1,174 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml.Schema;
+using nfsetipos;
+using Xunit;
+
+namespace tests
+{
+    public class TestadorTests
+    {
+        static string Texto(Form f, string nome)
+        {
+            return Tela.Campo<Control>(f, nome).Text;
+        }
+
+        [Fact]
+        public void AbrirValidatesTheSampleAndFillsTheTabs()
+        {
+            using (Form f = Tela.Abre(Tela.CopiaExemplo(), true))
+            {
+                Assert.Equal("1", Texto(f, "tbNumeroLote"));
+                Assert.Equal("1/2", Texto(f, "tbPosicaoRps"));
+                Assert.Equal("101", Texto(f, "tbNumeroRps"));
+                Assert.Equal("Cliente Exemplo Ltda", Texto(f, "tbRazaoTomador"));
+                Assert.Equal("Prestador Exemplo Ltda", Texto(f, "tbRazaoPrestador"));
+                Assert.Equal("2", Texto(f, "tbQuantidadeServicos"));
+                Assert.Equal("1/4", Texto(f, "tbPosicaoItens"));
+                Assert.StartsWith("6 ", Texto(f, "cbxRegimeEspecialTributacao"));
+                Assert.False(Tela.Campo<CheckBox>(f, "ckbAbrasf").Checked);
+                Assert.Equal(3, Tela.Campo<DataGridView>(f, "dgvCompLote").RowCount);
+            }
+            string invalido = Tela.CopiaExemplo();
+            File.WriteAllText(invalido, File.ReadAllText(invalido).Replace("<Ambiente>h</Ambiente>", "<Bogus />"));
+            Assert.Throws<XmlSchemaValidationException>(() => Tela.Abre(invalido, true).Dispose());
+        }
+
+        [Fact]
+        public void RpsAreNavigatedIncludedSavedAndTheLastDeleted()
+        {
+            string arquivo = Tela.CopiaExemplo();
+            using (Form f = Tela.Abre(arquivo, false))
+            {
+                Tela.Clica(f, "BtnUltimoRPSClick");
+                Assert.Equal("102", Texto(f, "tbNumeroRps"));
+                Tela.Clica(f, "BtnAnteriorRPSClick");
+                Assert.Equal("Cliente Exemplo Ltda", Texto(f, "tbRazaoTomador"));
+                Tela.Clica(f, "BtnIncluirRPSClick");
+                Assert.Equal("3", Texto(f, "tbSeqRps"));
+                Tela.Clica(f, "BtnConfirmaRPSClick");
+                Assert.Equal("103", Texto(f, "tbNumeroRps"));
+                Assert.Equal("3/3", Texto(f, "tbPosicaoRps"));
+                Tela.Chama(f, "salva", arquivo, false);
+                Assert.Equal(3, SchemaTests.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(arquivo)).EnviarLoteRpsEnvio.LoteRps.ListaRps.Length);
+
+                Tela.Clica(f, "BtnExcluirRPSClick");
+                Tela.Clica(f, "BtnConfirmaRPSClick");
+                Assert.Equal("2", Texto(f, "tbQuantidadeRps"));
+                Assert.Equal("102", Texto(f, "tbNumeroRps"));
+                Assert.Equal("2/2", Texto(f, "tbPosicaoRps"));
+            }
+        }
+
+        [Fact]
+        public void ServiceItemsAreIncludedTotalledAndTheLastDeleted()
+        {
+            using (Form f = Tela.Abre(Tela.CopiaExemplo(), false))
+            {
+                Tela.Clica(f, "BtnIncluirClick");
+                Assert.False(Tela.Campo<Button>(f, "btnProximo").Enabled);
+                Tela.Campo<TextBox>(f, "tbValorUnitarioit").Text = 10m.ToString();
+                Tela.Campo<TextBox>(f, "tbQuantidadeit").Text = "3";
+                Tela.Campo<TextBox>(f, "tbDescontoIncondicionadoit").Text = 1.5m.ToString();
+                Tela.Campo<TextBox>(f, "tbDescontoCondicionadoit").Text = 0.5m.ToString();
+                Assert.Equal(28m.ToString("N2"), Texto(f, "tbValorServicosit"));
+                Tela.Clica(f, "BtnConfirmarClick");
+                Assert.Equal("5/5", Texto(f, "tbPosicaoItens"));
+                // 2000 in the sample's four items plus 28, with both discounts added back.
+                Assert.Equal(2030m.ToString("N2"), Texto(f, "tbValorServicos"));
+
+                Tela.Clica(f, "BtnPrimeiroClick");
+                Tela.Clica(f, "BtnProximoClick");
+                Assert.Equal("2/5", Texto(f, "tbPosicaoItens"));
+                Assert.Equal("Implantacao", Texto(f, "tbDiscriminacaoit"));
+                Tela.Clica(f, "BtnUltimoClick");
+                Tela.Clica(f, "BtnExcluirClick");
+                Assert.Equal("2/4", Texto(f, "tbPosicaoItens"));
+                Assert.Equal(2000m.ToString("N2"), Texto(f, "tbValorServicos"));
+            }
+        }
+
+        [Fact]
+        public void ComplementRowsAreAddedDeletedAndSaved()
+        {
+            string arquivo = Tela.CopiaExemplo();
+            using (Form f = Tela.Abre(arquivo, false))
+            {
+                DataGridView lote = Tela.Campo<DataGridView>(f, "dgvCompLote");
+                lote.Rows.Add("Canal", "Loja");
+                lote.CurrentCell = lote[0, 0];
+                Tela.Clica(f, "BtnExcluirCompLoteClick");
+                DataGridView rps = Tela.Campo<DataGridView>(f, "dgvCompRps");
+                rps.Rows.Add("Entrega", "Rapida");
+                string novo = Path.Combine(Path.GetDirectoryName(arquivo), "salvo.xml");
+                Tela.Campo<SaveFileDialog>(f, "sfd").FileName = novo;
+                Tela.ComDialogo(() => Tela.Clica(f, "BtSalvarClick"), d => d.Close());
+                Assert.Equal(novo, Texto(f, "lblRodape"));
+
+                BeltaroEnviarLoteRpsEnvio salvo = SchemaTests.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(novo));
+                tcComplemento[] comps = salvo.ComplementoLote.Complemento;
+                Assert.Equal(new[] { "ABRASF", "Canal" }, new[] { comps[0].Nome, comps[1].Nome });
+                Assert.Equal("false", comps[0].Valor);
+                Assert.Equal("Rapida", salvo.ComplementoRps[1].Complemento[1].Valor);
+                Assert.Equal(ItemChoiceType.Cnpj, salvo.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.ItemElementName);
+                Assert.Equal(8, salvo.ComplementoServicos.Length);
+            }
+        }
+
+        [Fact]
+        public void SavingWritesTheAbrasfFlagAndACpfForElevenDigits()
+        {
+            string arquivo = Tela.CopiaExemplo();
+            using (Form f = Tela.Abre(arquivo, false))
+            {
+                Tela.Campo<CheckBox>(f, "ckbAbrasf").Checked = true;
+                Tela.Campo<TextBox>(f, "tbCnpj").Text = "12345678909";
+                Tela.Chama(f, "salva", arquivo, false);
+                BeltaroEnviarLoteRpsEnvio salvo = SchemaTests.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(arquivo));
+                Assert.Equal(ItemChoiceType.Cpf, salvo.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.ItemElementName);
+                Assert.Equal("true", salvo.ComplementoLote.Complemento[1].Valor);
+                // ABRASF mode splits each RPS into QuantidadeServicos equal lines.
+                Assert.Equal(4, salvo.ComplementoServicos.Length);
+                Assert.Equal(500m, salvo.ComplementoServicos[3].ValorUnitario);
+            }
+        }
+
+        [Fact]
+        public void FecharAsksOnlyWhenUnsaved()
+        {
+            Form f = Tela.Abre(Tela.CopiaExemplo(), false);
+            Tela.ComDialogo(() => Tela.Clica(f, "BtFecharClick"), d => Tela.ClicaBotao(d, "No"));
+            Assert.False(f.IsDisposed);
+            Tela.ComDialogo(() => Tela.Clica(f, "BtFecharClick"), d => Tela.ClicaBotao(d, "Yes"));
+            Assert.True(f.IsDisposed);
+
+            f = new testador2.mainForm();
+            f.Show();
+            Tela.Clica(f, "BtFecharClick");
+            Assert.True(f.IsDisposed);
+        }
+
+        [Fact]
+        public void NowButtonsProductionColourAndAbrasfToggle()
+        {
+            using (Form f = new testador2.mainForm())
+            {
+                f.Show();
+                Tela.Clica(f, "BtnDataEmissaoClick");
+                Tela.Clica(f, "BtnCompetenciaClick");
+                Assert.Matches(@"^\d\d/\d\d/\d{4} \d\d:\d\d:\d\d$", Texto(f, "tbDataEmissao"));
+                Assert.Matches(@"^\d\d/\d\d/\d{4} \d\d:\d\d:\d\d$", Texto(f, "tbCompetencia"));
+                CheckBox producao = Tela.Campo<CheckBox>(f, "cbProducao");
+                producao.Checked = true;
+                Assert.Equal(Color.Red, producao.ForeColor);
+                producao.Checked = false;
+                Assert.Equal(Color.Black, producao.ForeColor);
+                Tela.Campo<CheckBox>(f, "ckbAbrasf").Checked = true;
+                Assert.False(Tela.Campo<TabPage>(f, "tabServicos").Enabled);
+                Assert.True(Tela.Campo<GroupBox>(f, "gbxAbrasf").Enabled);
+            }
+        }
+    }
+}
