@@ -539,7 +539,7 @@ namespace testador2
             // groupBox1
             this.groupBox1.Location = new System.Drawing.Point(6, 6);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(470, 112);
+            this.groupBox1.Size = new System.Drawing.Size(470, 124);
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Lote";
             // label1
@@ -596,7 +596,7 @@ namespace testador2
             // groupBox6
             this.groupBox6.Location = new System.Drawing.Point(482, 6);
             this.groupBox6.Name = "groupBox6";
-            this.groupBox6.Size = new System.Drawing.Size(500, 112);
+            this.groupBox6.Size = new System.Drawing.Size(500, 124);
             this.groupBox6.TabStop = false;
             this.groupBox6.Text = "Credenciais";
             // label6
@@ -630,9 +630,9 @@ namespace testador2
             this.tbArquivo.Size = new System.Drawing.Size(360, 21);
             this.tbArquivo.TabIndex = 8;
             // groupBox2
-            this.groupBox2.Location = new System.Drawing.Point(6, 122);
+            this.groupBox2.Location = new System.Drawing.Point(6, 132);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(470, 330);
+            this.groupBox2.Size = new System.Drawing.Size(470, 320);
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "RPS";
             // btnPrimeiroRPS
@@ -904,9 +904,9 @@ namespace testador2
             this.btnExcluirCompLote.UseVisualStyleBackColor = true;
             this.btnExcluirCompLote.Click += new System.EventHandler(this.BtnExcluirCompLoteClick);
             // groupBox5
-            this.groupBox5.Location = new System.Drawing.Point(482, 122);
+            this.groupBox5.Location = new System.Drawing.Point(482, 132);
             this.groupBox5.Name = "groupBox5";
-            this.groupBox5.Size = new System.Drawing.Size(500, 240);
+            this.groupBox5.Size = new System.Drawing.Size(500, 232);
             this.groupBox5.TabStop = false;
             this.groupBox5.Text = "Serviço do RPS";
             // label21
@@ -1016,9 +1016,9 @@ namespace testador2
             this.tbDiscriminacao.Size = new System.Drawing.Size(360, 44);
             this.tbDiscriminacao.TabIndex = 41;
             // gbxAbrasf
-            this.gbxAbrasf.Location = new System.Drawing.Point(482, 366);
+            this.gbxAbrasf.Location = new System.Drawing.Point(482, 368);
             this.gbxAbrasf.Name = "gbxAbrasf";
-            this.gbxAbrasf.Size = new System.Drawing.Size(500, 296);
+            this.gbxAbrasf.Size = new System.Drawing.Size(500, 294);
             this.gbxAbrasf.TabStop = false;
             this.gbxAbrasf.Text = "Valores (ABRASF)";
             // label30
