@@ -16,7 +16,7 @@ namespace tests
         // The sample batch with RPS numbers no other test has sent to the stand-in.
         internal static BeltaroEnviarLoteRpsEnvio Lote()
         {
-            BeltaroEnviarLoteRpsEnvio lote = SchemaTests.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(Path.Combine(RemoverTests.Raiz(), "004_testador2", "exemplo", "lote.xml")));
+            BeltaroEnviarLoteRpsEnvio lote = Municipio.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(Path.Combine(RemoverTests.Raiz(), "004_testador2", "exemplo", "lote.xml")));
             foreach (tcDeclaracaoPrestacaoServico rps in lote.EnviarLoteRpsEnvio.LoteRps.ListaRps)
                 rps.InfDeclaracaoPrestacaoServico.Rps.IdentificacaoRps.Numero = (++sequencia).ToString();
             return lote;
@@ -29,12 +29,12 @@ namespace tests
 
         static string ConsultaRps(tcIdentificacaoRps rps)
         {
-            return SchemaTests.Escreve(new BeltaroConsultarNfseRpsEnvio { ConsultarNfseRpsEnvio = new ConsultarNfseRpsEnvio { IdentificacaoRps = rps, Prestador = Prestador() }, Ambiente = "h" });
+            return Municipio.Escreve(new BeltaroConsultarNfseRpsEnvio { ConsultarNfseRpsEnvio = new ConsultarNfseRpsEnvio { IdentificacaoRps = rps, Prestador = Prestador() }, Ambiente = "h" });
         }
 
         static string Cancela(string numero)
         {
-            return new IntegradorNFSe().BeltaroCancelarNfse(SchemaTests.Escreve(new BeltaroCancelarNfseEnvio
+            return new IntegradorNFSe().BeltaroCancelarNfse(Municipio.Escreve(new BeltaroCancelarNfseEnvio
             {
                 CancelarNfseEnvio = new CancelarNfseEnvio { Pedido = new tcPedidoCancelamento { InfPedidoCancelamento = new tcInfPedidoCancelamento
                 {
@@ -47,11 +47,11 @@ namespace tests
         [Fact]
         public void LotGetsAProtocolAndItsQueryShowsTheNfse()
         {
-            XElement recebido = XElement.Parse(new IntegradorNFSe().BeltaroEnviarLoteRps(SchemaTests.Escreve(Lote())));
+            XElement recebido = XElement.Parse(new IntegradorNFSe().BeltaroEnviarLoteRps(Municipio.Escreve(Lote())));
             string protocolo = (string)recebido.Element(ns + "Protocolo");
             Assert.False(string.IsNullOrEmpty(protocolo));
 
-            string consulta = SchemaTests.Escreve(new BeltaroConsultarLoteRpsEnvio { ConsultarLoteRpsEnvio = new ConsultarLoteRpsEnvio { Prestador = Prestador(), Protocolo = protocolo } });
+            string consulta = Municipio.Escreve(new BeltaroConsultarLoteRpsEnvio { ConsultarLoteRpsEnvio = new ConsultarLoteRpsEnvio { Prestador = Prestador(), Protocolo = protocolo } });
             XElement lote = XElement.Parse(new IntegradorNFSe().BeltaroConsultarLoteRps(consulta));
             Assert.Equal(2, lote.Element(ns + "ListaNfse").Elements(ns + "CompNfse").Count());
         }
@@ -59,7 +59,7 @@ namespace tests
         [Fact]
         public void SynchronousLotAnswersWithTheNfse()
         {
-            XElement r = XElement.Parse(new IntegradorNFSe().BeltaroEnviarLoteRpsSincrono(SchemaTests.Escreve(Lote())));
+            XElement r = XElement.Parse(new IntegradorNFSe().BeltaroEnviarLoteRpsSincrono(Municipio.Escreve(Lote())));
             Assert.Equal("EnviarLoteRpsSincronoResposta", r.Name.LocalName);
             Assert.Equal(2, r.Element(ns + "ListaNfse").Elements(ns + "CompNfse").Count());
         }
@@ -68,11 +68,11 @@ namespace tests
         public void RpsAndRangeQueriesFindTheNfseAndCancellingTwiceIsRefused()
         {
             BeltaroEnviarLoteRpsEnvio lote = Lote();
-            new IntegradorNFSe().BeltaroEnviarLoteRps(SchemaTests.Escreve(lote));
+            new IntegradorNFSe().BeltaroEnviarLoteRps(Municipio.Escreve(lote));
             XElement porRps = XElement.Parse(new IntegradorNFSe().BeltaroConsultarNfseRps(ConsultaRps(lote.EnviarLoteRpsEnvio.LoteRps.ListaRps[1].InfDeclaracaoPrestacaoServico.Rps.IdentificacaoRps)));
             string numero = porRps.Descendants(ns + "InfNfse").Single().Element(ns + "Numero").Value;
 
-            string faixa = SchemaTests.Escreve(new BeltaroConsultarNfseEnvio
+            string faixa = Municipio.Escreve(new BeltaroConsultarNfseEnvio
             {
                 ConsultarNfseFaixaEnvio = new ConsultarNfseFaixaEnvio { Prestador = Prestador(), Faixa = new ConsultarNfseFaixaEnvioFaixa { NumeroNfseInicial = numero, NumeroNfseFinal = numero }, Pagina = "1" }
             });
@@ -87,7 +87,7 @@ namespace tests
         public void ImprimeRpsRendersTheRpsValues()
         {
             BeltaroEnviarLoteRpsEnvio lote = Lote();
-            string texto = new IntegradorNFSe().BeltaroImprimeRps(SchemaTests.Escreve(lote));
+            string texto = new IntegradorNFSe().BeltaroImprimeRps(Municipio.Escreve(lote));
             Assert.Contains("RPS " + lote.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Rps.IdentificacaoRps.Numero + " Serie A Tipo 1", texto);
             Assert.Contains("Tomador: Maria da Silva  12345678909", texto);
             Assert.Contains("Valor dos servicos: 1000.00", texto);
@@ -99,7 +99,7 @@ namespace tests
             BeltaroEnviarLoteRpsEnvio lote = Lote();
             tcIdentificacaoRps rps = lote.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Rps.IdentificacaoRps;
             Assert.Contains("RPS nao encontrado", new IntegradorNFSe().BeltaroImprimeNfse(ConsultaRps(rps)));
-            new IntegradorNFSe().BeltaroEnviarLoteRps(SchemaTests.Escreve(lote));
+            new IntegradorNFSe().BeltaroEnviarLoteRps(Municipio.Escreve(lote));
             string numero = XElement.Parse(new IntegradorNFSe().BeltaroConsultarNfseRps(ConsultaRps(rps))).Descendants(ns + "Numero").First().Value;
             string texto = new IntegradorNFSe().BeltaroImprimeNfse(ConsultaRps(rps));
             Assert.StartsWith("NFS-e " + numero + "  Codigo de verificacao: ", texto);
@@ -131,7 +131,7 @@ namespace tests
         {
             BeltaroEnviarLoteRpsEnvio lote = Lote();
             lote.Ambiente = "p";
-            string r = new IntegradorNFSe().BeltaroEnviarLoteRps(SchemaTests.Escreve(lote));
+            string r = new IntegradorNFSe().BeltaroEnviarLoteRps(Municipio.Escreve(lote));
             Assert.Equal("EnviarLoteRpsResposta", XElement.Parse(r).Name.LocalName);
             Assert.Contains("WebException", r);
         }

@@ -1,25 +1,12 @@
-using System.IO;
 using System.Xml;
-using System.Xml.Serialization;
 using nfsetipos;
+using nfsews;
 using Xunit;
 
 namespace tests
 {
     public class SchemaTests
     {
-        internal static string Escreve<T>(T valor)
-        {
-            var sw = new StringWriter();
-            new XmlSerializer(typeof(T)).Serialize(sw, valor);
-            return sw.ToString();
-        }
-
-        internal static T Le<T>(string xml)
-        {
-            return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader(xml));
-        }
-
         [Fact]
         public void EnvelopeIsWrittenAndReadBackWithItsNamespaces()
         {
@@ -30,7 +17,7 @@ namespace tests
                 Credenciais = new tcCredenciais { Usuario = "u", Senha = "s" },
                 Ambiente = "h"
             };
-            string xml = Escreve(envio);
+            string xml = Municipio.Escreve(envio);
             var doc = new XmlDocument();
             doc.LoadXml(xml);
             Assert.Equal("http://www.beltaro.com.br/nfse_beltaro.xsd", doc.DocumentElement.NamespaceURI);
@@ -39,7 +26,7 @@ namespace tests
             Assert.Equal("12345678909", doc.GetElementsByTagName("Cpf")[0].InnerText);
             Assert.Empty(doc.GetElementsByTagName("ValorIr"));
 
-            BeltaroEnviarLoteRpsEnvio lido = Le<BeltaroEnviarLoteRpsEnvio>(xml);
+            BeltaroEnviarLoteRpsEnvio lido = Municipio.Le<BeltaroEnviarLoteRpsEnvio>(xml);
             tcInfDeclaracaoPrestacaoServico inf = lido.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico;
             Assert.Equal(ItemChoiceType.Cpf, inf.Tomador.IdentificacaoTomador.CpfCnpj.ItemElementName);
             Assert.True(inf.Servico.Valores.ValorPisSpecified);
@@ -52,18 +39,18 @@ namespace tests
         public void NationalLayoutChoicesUseTheirElementNames()
         {
             var dest = new tcDest { ItemElementName = tcTipoDocumentoIdentificacao.CPF, Item = "12345678909", end = new tcDestEnd { Item = new tcEndNac { cMun = "3550308", CEP = "01310100" } } };
-            string xml = Escreve(dest);
+            string xml = Municipio.Escreve(dest);
             Assert.Contains("<CPF>12345678909</CPF>", xml);
             Assert.Contains("<endNac>", xml);
-            tcDest lido = Le<tcDest>(xml);
+            tcDest lido = Municipio.Le<tcDest>(xml);
             Assert.Equal(tcTipoDocumentoIdentificacao.CPF, lido.ItemElementName);
             Assert.Equal("01310100", ((tcEndNac)lido.end.Item).CEP);
 
             var doc = new tcDocumentos { ItemElementName = tcDocumentosChoiceType.docOutro, Item = new tcDocOutro { nDoc = "1" }, fornec = new tcFornec { ItemElementName = tcTipoDocumentoIdentificacao.NIF, Item = "X9" } };
-            string xmlDoc = Escreve(doc);
+            string xmlDoc = Municipio.Escreve(doc);
             Assert.Contains("<docOutro>", xmlDoc);
             Assert.Contains("<NIF>X9</NIF>", xmlDoc);
-            Assert.Equal(tcDocumentosChoiceType.docOutro, Le<tcDocumentos>(xmlDoc).ItemElementName);
+            Assert.Equal(tcDocumentosChoiceType.docOutro, Municipio.Le<tcDocumentos>(xmlDoc).ItemElementName);
         }
     }
 }

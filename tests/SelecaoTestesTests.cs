@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using nfsetipos;
+using nfsews;
 using Xunit;
 
 namespace tests
@@ -16,7 +17,7 @@ namespace tests
         {
             lote = IntegradorTests.Lote();
             string arquivo = Path.Combine(Path.GetDirectoryName(Tela.CopiaExemplo()), "teste.xml");
-            File.WriteAllText(arquivo, SchemaTests.Escreve(lote));
+            File.WriteAllText(arquivo, Municipio.Escreve(lote));
             return new testador2.SelecaoTestes
             {
                 filename = arquivo, cnpj = "11222333000181", im = "123456", serie = "A", tipo = "1", municipio = "3550308",

@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml.Schema;
 using nfsetipos;
+using nfsews;
 using Xunit;
 
 namespace tests
@@ -52,7 +53,7 @@ namespace tests
                 Assert.Equal("103", Texto(f, "tbNumeroRps"));
                 Assert.Equal("3/3", Texto(f, "tbPosicaoRps"));
                 Tela.Chama(f, "salva", arquivo, false);
-                Assert.Equal(3, SchemaTests.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(arquivo)).EnviarLoteRpsEnvio.LoteRps.ListaRps.Length);
+                Assert.Equal(3, Municipio.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(arquivo)).EnviarLoteRpsEnvio.LoteRps.ListaRps.Length);
 
                 Tela.Clica(f, "BtnExcluirRPSClick");
                 Tela.Clica(f, "BtnConfirmaRPSClick");
@@ -107,7 +108,7 @@ namespace tests
                 Tela.ComDialogo(() => Tela.Clica(f, "BtSalvarClick"), d => d.Close());
                 Assert.Equal(novo, Texto(f, "lblRodape"));
 
-                BeltaroEnviarLoteRpsEnvio salvo = SchemaTests.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(novo));
+                BeltaroEnviarLoteRpsEnvio salvo = Municipio.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(novo));
                 tcComplemento[] comps = salvo.ComplementoLote.Complemento;
                 Assert.Equal(new[] { "ABRASF", "Canal" }, new[] { comps[0].Nome, comps[1].Nome });
                 Assert.Equal("false", comps[0].Valor);
@@ -126,7 +127,7 @@ namespace tests
                 Tela.Campo<CheckBox>(f, "ckbAbrasf").Checked = true;
                 Tela.Campo<TextBox>(f, "tbCnpj").Text = "12345678909";
                 Tela.Chama(f, "salva", arquivo, false);
-                BeltaroEnviarLoteRpsEnvio salvo = SchemaTests.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(arquivo));
+                BeltaroEnviarLoteRpsEnvio salvo = Municipio.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(arquivo));
                 Assert.Equal(ItemChoiceType.Cpf, salvo.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.ItemElementName);
                 Assert.Equal("true", salvo.ComplementoLote.Complemento[1].Valor);
                 // ABRASF mode splits each RPS into QuantidadeServicos equal lines.

@@ -19,21 +19,26 @@ namespace nfsews
             return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader(xml));
         }
 
+        public static string Escreve(object mensagem)
+        {
+            StringWriter xml = new StringWriter();
+            new XmlSerializer(mensagem.GetType()).Serialize(xml, mensagem);
+            return xml.ToString();
+        }
+
         /// <summary>
         /// Serializes mensagem and POSTs it to the url of the ambiente ("p" production, anything
         /// else homologation) plus operacao; the body of the answer is the reply.
         /// </summary>
         public static string Envia(string operacao, object mensagem, tcCredenciais credenciais, string ambiente)
         {
-            StringWriter xml = new StringWriter();
-            new XmlSerializer(mensagem.GetType()).Serialize(xml, mensagem);
             string url = ConfigurationManager.AppSettings["p".Equals(ambiente) ? "UrlProducao" : "UrlHomologacao"];
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url + operacao);
             req.Method = "POST";
             req.ContentType = "text/xml; charset=utf-8";
             if (credenciais != null)
                 req.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(credenciais.Usuario + ":" + credenciais.Senha));
-            byte[] corpo = Encoding.UTF8.GetBytes(xml.ToString());
+            byte[] corpo = Encoding.UTF8.GetBytes(Escreve(mensagem));
             using (Stream s = req.GetRequestStream())
                 s.Write(corpo, 0, corpo.Length);
             HttpWebResponse resp;

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using nfsetipos;
 using nfsews;
 
@@ -117,13 +116,6 @@ namespace testador2
             tbResposta.Text = resposta.Replace("\r\n", "\n").Replace("\n", "\r\n");
         }
 
-        private string Escreve(object envelope)
-        {
-            StringWriter sw = new StringWriter();
-            new XmlSerializer(envelope.GetType()).Serialize(sw, envelope);
-            return sw.ToString();
-        }
-
         private tcIdentificacaoPrestador Prestador()
         {
             tcIdentificacaoPrestador prestador = new tcIdentificacaoPrestador();
@@ -154,7 +146,7 @@ namespace testador2
             envio.Credenciais = Credenciais();
             envio.Ambiente = ambiente;
             envio.Arquivo = arquivo;
-            return Escreve(envio);
+            return Municipio.Escreve(envio);
         }
 
         void BtEnviarLoteRpsClick(object sender, EventArgs e)
@@ -176,7 +168,7 @@ namespace testador2
             envio.Credenciais = Credenciais();
             envio.Ambiente = ambiente;
             envio.Arquivo = arquivo;
-            Mostra(new IntegradorNFSe().BeltaroConsultarLoteRps(Escreve(envio)));
+            Mostra(new IntegradorNFSe().BeltaroConsultarLoteRps(Municipio.Escreve(envio)));
         }
 
         void BtConsultarNfseRpsClick(object sender, EventArgs e)
@@ -196,7 +188,7 @@ namespace testador2
             envio.Credenciais = Credenciais();
             envio.Ambiente = ambiente;
             envio.Arquivo = arquivo;
-            Mostra(new IntegradorNFSe().BeltaroConsultarNfse(Escreve(envio)));
+            Mostra(new IntegradorNFSe().BeltaroConsultarNfse(Municipio.Escreve(envio)));
         }
 
         void BtCancelarNfseClick(object sender, EventArgs e)
@@ -217,7 +209,7 @@ namespace testador2
             envio.Credenciais = Credenciais();
             envio.Ambiente = ambiente;
             envio.Arquivo = arquivo;
-            Mostra(new IntegradorNFSe().BeltaroCancelarNfse(Escreve(envio)));
+            Mostra(new IntegradorNFSe().BeltaroCancelarNfse(Municipio.Escreve(envio)));
         }
 
         void BtImprimeRpsClick(object sender, EventArgs e)
