@@ -46,7 +46,7 @@ namespace tests
                     d.Close();
                 });
                 Assert.Contains("RPS 101 Serie A Tipo 1", resposta);
-                Assert.Contains("Valor dos servicos: 2000.00", resposta);
+                Assert.Contains("Valor dos servicos: 1000.00", resposta);
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Schema;
 using nfsetipos;
@@ -27,7 +28,7 @@ namespace tests
                 Assert.Equal("Cliente Exemplo Ltda", Texto(f, "tbRazaoTomador"));
                 Assert.Equal("Prestador Exemplo Ltda", Texto(f, "tbRazaoPrestador"));
                 Assert.Equal("2", Texto(f, "tbQuantidadeServicos"));
-                Assert.Equal("1/4", Texto(f, "tbPosicaoItens"));
+                Assert.Equal("1/2", Texto(f, "tbPosicaoItens"));
                 Assert.StartsWith("6 ", Texto(f, "cbxRegimeEspecialTributacao"));
                 Assert.False(Tela.Campo<CheckBox>(f, "ckbAbrasf").Checked);
                 Assert.Equal(3, Tela.Campo<DataGridView>(f, "dgvCompLote").RowCount);
@@ -35,6 +36,51 @@ namespace tests
             string invalido = Tela.CopiaExemplo();
             File.WriteAllText(invalido, File.ReadAllText(invalido).Replace("<Ambiente>h</Ambiente>", "<Bogus />"));
             Assert.Throws<XmlSchemaValidationException>(() => Tela.Abre(invalido, true).Dispose());
+        }
+
+        [Fact]
+        public void SavingAnOpenedBatchKeepsItsLinesAndValues()
+        {
+            string arquivo = Tela.CopiaExemplo();
+            BeltaroEnviarLoteRpsEnvio antes = Municipio.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(arquivo));
+            for (int vez = 0; vez < 2; vez++)
+            {
+                using (Form f = Tela.Abre(arquivo, false))
+                {
+                    Tela.Chama(f, "salva", arquivo, false);
+                }
+            }
+            BeltaroEnviarLoteRpsEnvio depois = Municipio.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(arquivo));
+            tcValoresDeclaracaoServico valores = depois.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Servico.Valores;
+            Assert.Equal(1000m, valores.ValorServicos);
+            Assert.Equal(20m, valores.ValorIss);
+            Assert.Equal(antes.ComplementoServicos.Select(c => Tuple.Create(c.IdentificacaoRps.Numero, c.SeqServico, c.Servico.Valores.ValorServicos)),
+                depois.ComplementoServicos.Select(c => Tuple.Create(c.IdentificacaoRps.Numero, c.SeqServico, c.Servico.Valores.ValorServicos)));
+        }
+
+        [Fact]
+        public void CancelarDisarmsExcluirAndASubstitutedRpsIsStoredAfterIncluir()
+        {
+            using (Form f = Tela.Abre(Tela.CopiaExemplo(), false))
+            {
+                Tela.Clica(f, "BtnIncluirRPSClick");
+                Tela.Clica(f, "BtnConfirmaRPSClick");
+                Tela.Clica(f, "BtnExcluirRPSClick");
+                Tela.Clica(f, "BtnCancelaRPSClick");
+                Tela.Clica(f, "BtnConfirmaRPSClick");
+                Assert.Equal("3/3", Texto(f, "tbPosicaoRps"));
+
+                Tela.Clica(f, "BtnPrimeiroRPSClick");
+                Tela.Campo<TextBox>(f, "tbNumeroRpsSubstituido").Text = "90";
+                Tela.Campo<TextBox>(f, "tbSerieRpsSubstituido").Text = "B";
+                Tela.Campo<TextBox>(f, "tbTipoRpsSubstituido").Text = "1";
+                Tela.Clica(f, "BtnConfirmaRPSClick");
+                Tela.Clica(f, "BtnUltimoRPSClick");
+                Assert.Equal("", Texto(f, "tbNumeroRpsSubstituido"));
+                Tela.Clica(f, "BtnPrimeiroRPSClick");
+                Assert.Equal("90", Texto(f, "tbNumeroRpsSubstituido"));
+                Assert.Equal("B", Texto(f, "tbSerieRpsSubstituido"));
+            }
         }
 
         [Fact]
@@ -54,6 +100,12 @@ namespace tests
                 Assert.Equal("3/3", Texto(f, "tbPosicaoRps"));
                 Tela.Chama(f, "salva", arquivo, false);
                 Assert.Equal(3, Municipio.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(arquivo)).EnviarLoteRpsEnvio.LoteRps.ListaRps.Length);
+                using (Form tres = Tela.Abre(arquivo, false))
+                {
+                    Assert.Equal("1/2", Texto(tres, "tbPosicaoItens"));
+                    Tela.Chama(tres, "salva", arquivo, false);
+                }
+                Assert.Equal(6, Municipio.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(arquivo)).ComplementoServicos.Length);
 
                 Tela.Clica(f, "BtnExcluirRPSClick");
                 Tela.Clica(f, "BtnConfirmaRPSClick");
@@ -70,24 +122,26 @@ namespace tests
             {
                 Tela.Clica(f, "BtnIncluirClick");
                 Assert.False(Tela.Campo<Button>(f, "btnProximo").Enabled);
+                Tela.Campo<TextBox>(f, "tbAliquotait").Text = "5";
                 Tela.Campo<TextBox>(f, "tbValorUnitarioit").Text = 10m.ToString();
                 Tela.Campo<TextBox>(f, "tbQuantidadeit").Text = "3";
                 Tela.Campo<TextBox>(f, "tbDescontoIncondicionadoit").Text = 1.5m.ToString();
                 Tela.Campo<TextBox>(f, "tbDescontoCondicionadoit").Text = 0.5m.ToString();
                 Assert.Equal(28m.ToString("N2"), Texto(f, "tbValorServicosit"));
+                Assert.Equal(1.4m.ToString("N2"), Texto(f, "tbValorIssit"));
                 Tela.Clica(f, "BtnConfirmarClick");
-                Assert.Equal("5/5", Texto(f, "tbPosicaoItens"));
-                // 2000 in the sample's four items plus 28, with both discounts added back.
-                Assert.Equal(2030m.ToString("N2"), Texto(f, "tbValorServicos"));
+                Assert.Equal("3/3", Texto(f, "tbPosicaoItens"));
+                // 1000 in the first RPS's two items plus 28, with both discounts added back.
+                Assert.Equal(1030m.ToString("N2"), Texto(f, "tbValorServicos"));
 
                 Tela.Clica(f, "BtnPrimeiroClick");
                 Tela.Clica(f, "BtnProximoClick");
-                Assert.Equal("2/5", Texto(f, "tbPosicaoItens"));
+                Assert.Equal("2/3", Texto(f, "tbPosicaoItens"));
                 Assert.Equal("Implantacao", Texto(f, "tbDiscriminacaoit"));
                 Tela.Clica(f, "BtnUltimoClick");
                 Tela.Clica(f, "BtnExcluirClick");
-                Assert.Equal("2/4", Texto(f, "tbPosicaoItens"));
-                Assert.Equal(2000m.ToString("N2"), Texto(f, "tbValorServicos"));
+                Assert.Equal("2/2", Texto(f, "tbPosicaoItens"));
+                Assert.Equal(1000m.ToString("N2"), Texto(f, "tbValorServicos"));
             }
         }
 
@@ -114,7 +168,7 @@ namespace tests
                 Assert.Equal("false", comps[0].Valor);
                 Assert.Equal("Rapida", salvo.ComplementoRps[1].Complemento[1].Valor);
                 Assert.Equal(ItemChoiceType.Cnpj, salvo.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.ItemElementName);
-                Assert.Equal(8, salvo.ComplementoServicos.Length);
+                Assert.Equal(4, salvo.ComplementoServicos.Length);
             }
         }
 

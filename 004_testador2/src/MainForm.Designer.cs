@@ -632,7 +632,7 @@ namespace testador2
             // groupBox2
             this.groupBox2.Location = new System.Drawing.Point(6, 132);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(470, 320);
+            this.groupBox2.Size = new System.Drawing.Size(470, 240);
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "RPS";
             // btnPrimeiroRPS
@@ -837,7 +837,7 @@ namespace testador2
             "5 - Microempresário individual (MEI)",
             "6 - Microempresa ou empresa de pequeno porte (ME EPP)"});
             // groupBox8
-            this.groupBox8.Location = new System.Drawing.Point(6, 456);
+            this.groupBox8.Location = new System.Drawing.Point(6, 376);
             this.groupBox8.Name = "groupBox8";
             this.groupBox8.Size = new System.Drawing.Size(470, 78);
             this.groupBox8.TabStop = false;
@@ -873,16 +873,16 @@ namespace testador2
             this.tbTipoRpsSubstituido.Size = new System.Drawing.Size(30, 21);
             this.tbTipoRpsSubstituido.TabIndex = 30;
             // groupBox7
-            this.groupBox7.Location = new System.Drawing.Point(6, 538);
+            this.groupBox7.Location = new System.Drawing.Point(6, 458);
             this.groupBox7.Name = "groupBox7";
-            this.groupBox7.Size = new System.Drawing.Size(470, 124);
+            this.groupBox7.Size = new System.Drawing.Size(470, 204);
             this.groupBox7.TabStop = false;
             this.groupBox7.Text = "Complementos do lote";
             // dgvCompLote
             this.dgvCompLote.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvCompLote.Location = new System.Drawing.Point(8, 18);
             this.dgvCompLote.Name = "dgvCompLote";
-            this.dgvCompLote.Size = new System.Drawing.Size(454, 54);
+            this.dgvCompLote.Size = new System.Drawing.Size(454, 134);
             this.dgvCompLote.TabIndex = 31;
             this.dgvCompLote.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.dataGridViewTextBoxColumn3,
@@ -896,7 +896,7 @@ namespace testador2
             this.dataGridViewTextBoxColumn4.Name = "dataGridViewTextBoxColumn4";
             this.dataGridViewTextBoxColumn4.Width = 200;
             // btnExcluirCompLote
-            this.btnExcluirCompLote.Location = new System.Drawing.Point(8, 78);
+            this.btnExcluirCompLote.Location = new System.Drawing.Point(8, 158);
             this.btnExcluirCompLote.Name = "btnExcluirCompLote";
             this.btnExcluirCompLote.Size = new System.Drawing.Size(130, 23);
             this.btnExcluirCompLote.TabIndex = 32;

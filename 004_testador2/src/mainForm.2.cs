@@ -199,18 +199,18 @@ namespace testador2
 					// A partial entry with no type shows an error, nulls the slot and stores no
 					// substitution.
 					Substituido.Add(new nfsetipos.tcIdentificacaoRps());
-					Substituido[rPos].Numero = tbNumeroRpsSubstituido.Text;
-					Substituido[rPos].Serie = tbSerieRpsSubstituido.Text;
+					Substituido[Substituido.Count - 1].Numero = tbNumeroRpsSubstituido.Text;
+					Substituido[Substituido.Count - 1].Serie = tbSerieRpsSubstituido.Text;
 					if(tbTipoRpsSubstituido.Text == "" || tbTipoRpsSubstituido.Text == null)
 					{               
 						System.Windows.Forms.MessageBox.Show("Preencha corretamente o campo RPS Substituido","Erro" ,MessageBoxButtons.OK, MessageBoxIcon.Error);
-						Substituido[rPos] = null;   
+						Substituido[Substituido.Count - 1] = null;   
 					}
 					
 					else
 					{
-						Substituido[rPos].Tipo =  sbyte.Parse(tbTipoRpsSubstituido.Text);  
-						listaRps[tPos].Rps.RpsSubstituido = Substituido[rPos];
+						Substituido[Substituido.Count - 1].Tipo =  sbyte.Parse(tbTipoRpsSubstituido.Text);  
+						listaRps[tPos].Rps.RpsSubstituido = Substituido[Substituido.Count - 1];
 					}
 				}
 				// RPS original nao substituido e RPS substituido vazio

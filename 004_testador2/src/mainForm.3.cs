@@ -238,7 +238,7 @@ namespace testador2
                 var cs = new tcComplementoServico();
                 cs.IdentificacaoRps = new tcIdentificacaoRps();
                 this.envioMem.ComplementoServicos = new tcComplementoServico[ili];
-                for (int c=0; c<this.envio.ComplementoServicos.Length; c++) {
+                for (int c=0; c<this.envio.ComplementoServicos.Length / this.envio.EnviarLoteRpsEnvio.LoteRps.QuantidadeRps; c++) {
                     this.envioMem.ComplementoServicos[c] = this.envio.ComplementoServicos[c];
                 }
                 

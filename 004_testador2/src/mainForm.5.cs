@@ -286,6 +286,7 @@ namespace testador2
             tPos = UltimoRpsPos();
             PreencheAbaLote(envio, tPos);
             rpIncluindo = false;
+            rpExcluindo = false;
 
             HabilitaBotoesAbaLote(true);
         }
@@ -409,7 +410,7 @@ namespace testador2
                 Decimal tAliquota = 0;
                 if (Decimal.TryParse(tbAliquotait.Text, out tAliquota))
                 {
-                    tbValorIssit.Text = "0";
+                    tbValorIssit.Text = (tTotalGeral * tAliquota / 100).ToString("N2");
                 }
             }
         }
