@@ -21,9 +21,9 @@ namespace nfsews
 
         public static string Escreve(object mensagem)
         {
-            StringWriter xml = new StringWriter();
-            new XmlSerializer(mensagem.GetType()).Serialize(xml, mensagem);
-            return xml.ToString();
+            MemoryStream xml = new MemoryStream();
+            new XmlSerializer(mensagem.GetType()).Serialize(new StreamWriter(xml, new UTF8Encoding(false)), mensagem);
+            return Encoding.UTF8.GetString(xml.ToArray());
         }
 
         /// <summary>

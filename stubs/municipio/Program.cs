@@ -38,7 +38,7 @@ static class Program
             string resposta;
             try
             {
-                XElement pedido = XElement.Load(new StreamReader(ctx.Request.InputStream, Encoding.UTF8));
+                XElement pedido = XElement.Load(ctx.Request.InputStream);
                 resposta = Atende(operacao, pedido).ToString();
             }
             catch (Exception e)
