@@ -3,7 +3,6 @@
 // with its state in memory. Usage: dotnet municipio.dll <port>
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
