@@ -61,7 +61,8 @@ namespace tests
         [Fact]
         public void CancelarDisarmsExcluirAndASubstitutedRpsIsStoredAfterIncluir()
         {
-            using (Form f = Tela.Abre(Tela.CopiaExemplo(), false))
+            string arquivo = Tela.CopiaExemplo();
+            using (Form f = Tela.Abre(arquivo, false))
             {
                 Tela.Clica(f, "BtnIncluirRPSClick");
                 Tela.Clica(f, "BtnConfirmaRPSClick");
@@ -80,6 +81,16 @@ namespace tests
                 Tela.Clica(f, "BtnPrimeiroRPSClick");
                 Assert.Equal("90", Texto(f, "tbNumeroRpsSubstituido"));
                 Assert.Equal("B", Texto(f, "tbSerieRpsSubstituido"));
+
+                // Salvar writes each RPS's own RPS substituído, whichever RPS is on screen.
+                foreach (string botao in new[] { "BtnPrimeiroRPSClick", "BtnUltimoRPSClick" })
+                {
+                    Tela.Clica(f, botao);
+                    Tela.Chama(f, "salva", arquivo, false);
+                    Assert.Equal(new[] { "90/B/1", "", "" }, Municipio.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(arquivo)).EnviarLoteRpsEnvio.LoteRps.ListaRps
+                        .Select(r => r.InfDeclaracaoPrestacaoServico.Rps.RpsSubstituido)
+                        .Select(s => s == null ? "" : s.Numero + "/" + s.Serie + "/" + s.Tipo));
+                }
             }
         }
 

@@ -100,11 +100,11 @@ namespace testador2
                 valor.EnviarLoteRpsEnvio.LoteRps.ListaRps[i].InfDeclaracaoPrestacaoServico.Rps.DataEmissao = listaRps[i].Rps.DataEmissao;
                 valor.EnviarLoteRpsEnvio.LoteRps.ListaRps[i].InfDeclaracaoPrestacaoServico.Competencia = listaRps[i].Competencia;
 
-                // The substituted RPS is written only when tbNumeroRpsSubstituido is not empty.
-                // Its number, series and type come from listaRps.
-                if (tbNumeroRpsSubstituido.Text != null && tbNumeroRpsSubstituido.Text.Equals("") == false)
+                // The substituted RPS is written for each RPS whose listaRps entry holds one,
+                // whichever RPS is on screen. Its number, series and type come from listaRps.
+                if (listaRps[i].Rps.RpsSubstituido != null)
                 {
-                    int numeroRpsSub = Int32.Parse(tbNumeroRpsSubstituido.Text.Trim());
+                    int numeroRpsSub = Int32.Parse(listaRps[i].Rps.RpsSubstituido.Numero.Trim());
                     valor.EnviarLoteRpsEnvio.LoteRps.ListaRps[i].InfDeclaracaoPrestacaoServico.Rps.RpsSubstituido = new tcIdentificacaoRps();
                     valor.EnviarLoteRpsEnvio.LoteRps.ListaRps[i].InfDeclaracaoPrestacaoServico.Rps.RpsSubstituido.Numero = listaRps[i].Rps.RpsSubstituido.Numero;
                     valor.EnviarLoteRpsEnvio.LoteRps.
