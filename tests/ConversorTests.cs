@@ -94,6 +94,8 @@ namespace tests
             Assert.Equal(new DateTime(2026, 3, 4), inf.Competencia);
             Assert.Equal(7, inf.Servico.ExigibilidadeISS);
             Assert.Equal(1, inf.Servico.IssRetido);
+            antigo.LoteRps.ListaRps[0].InfRps.NaturezaOperacao = 4;
+            Assert.Equal(5, Conversor.ConverteEnviarLoteRpsEnvio1(antigo).EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Servico.ExigibilidadeISS);
         }
 
         [Fact]

@@ -272,16 +272,15 @@ namespace nfsetipos
                     destRps.IdentificacaoRps.Tipo = origInf.IdentificacaoRps.Tipo;
                     destRps.DataEmissao = origInf.DataEmissao;
                     // This is the reverse mapping, from NaturezaOperacao to ExigibilidadeISS. 1
-                    // and 2 give 1, 3 and 4 give 3, 5 and 7 give 6, and 6 gives 7. An unlisted
+                    // and 2 give 1, 3 gives 3, 4 gives 5, 5 and 7 give 6, and 6 gives 7. An unlisted
                     // code leaves ExigibilidadeISS at its default value. A round trip through both
-                    // converters can change the code; for example, 5 becomes 4 and then comes back
-                    // as 3.
+                    // converters can change the code; for example, 2 becomes 3 and stays 3.
                     switch (origInf.NaturezaOperacao)
                     {
                         case 1: destDadServ.ExigibilidadeISS = 1; break;
                         case 2: destDadServ.ExigibilidadeISS = 1; break;
                         case 3: destDadServ.ExigibilidadeISS = 3; break;
-                        case 4: destDadServ.ExigibilidadeISS = 3; break;
+                        case 4: destDadServ.ExigibilidadeISS = 5; break;
                         case 5: destDadServ.ExigibilidadeISS = 6; break;
                         case 6: destDadServ.ExigibilidadeISS = 7; break;
                         case 7: destDadServ.ExigibilidadeISS = 6; break;
