@@ -80,14 +80,14 @@ namespace tests
             return arquivo;
         }
 
-        // The main window with arquivo opened through Abrir, the open dialog dismissed.
+        // The main window with arquivo opened through Abrir, the open dialog answered with Open.
         internal static testador2.mainForm Abre(string arquivo, bool valida)
         {
             testador2.mainForm form = new testador2.mainForm();
             form.Show();
             Campo<CheckBox>(form, "ckbValixaXml").Checked = valida;
             Campo<OpenFileDialog>(form, "ofd").FileName = arquivo;
-            ComDialogo(() => Clica(form, "BtAbrirClick"), f => f.Close());
+            ComDialogo(() => Clica(form, "BtAbrirClick"), f => ClicaBotao(f, "Open"));
             return form;
         }
     }

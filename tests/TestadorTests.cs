@@ -32,6 +32,13 @@ namespace tests
                 Assert.StartsWith("6 ", Texto(f, "cbxRegimeEspecialTributacao"));
                 Assert.False(Tela.Campo<CheckBox>(f, "ckbAbrasf").Checked);
                 Assert.Equal(3, Tela.Campo<DataGridView>(f, "dgvCompLote").RowCount);
+
+                // A cancelled Abrir keeps what is on screen and the RPS list.
+                Tela.Campo<TextBox>(f, "tbNumeroLote").Text = "7";
+                Tela.ComDialogo(() => Tela.Clica(f, "BtAbrirClick"), d => d.Close());
+                Assert.Equal("7", Texto(f, "tbNumeroLote"));
+                Tela.Clica(f, "BtnUltimoRPSClick");
+                Assert.Equal("102", Texto(f, "tbNumeroRps"));
             }
             string invalido = Tela.CopiaExemplo();
             File.WriteAllText(invalido, File.ReadAllText(invalido).Replace("<Ambiente>h</Ambiente>", "<Bogus />"));
@@ -170,8 +177,12 @@ namespace tests
                 rps.Rows.Add("Entrega", "Rapida");
                 string novo = Path.Combine(Path.GetDirectoryName(arquivo), "salvo.xml");
                 Tela.Campo<SaveFileDialog>(f, "sfd").FileName = novo;
-                Tela.ComDialogo(() => Tela.Clica(f, "BtSalvarClick"), d => d.Close());
+                Tela.ComDialogo(() => Tela.Clica(f, "BtSalvarClick"), d => Tela.ClicaBotao(d, "Save"));
                 Assert.Equal(novo, Texto(f, "lblRodape"));
+                string gravado = File.ReadAllText(novo);
+                Tela.Campo<TextBox>(f, "tbObservacaoLote").Text = "Outro lote";
+                Tela.ComDialogo(() => Tela.Clica(f, "BtSalvarClick"), d => d.Close());
+                Assert.Equal(gravado, File.ReadAllText(novo));
 
                 BeltaroEnviarLoteRpsEnvio salvo = Municipio.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(novo));
                 tcComplemento[] comps = salvo.ComplementoLote.Complemento;

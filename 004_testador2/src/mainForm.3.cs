@@ -10,6 +10,8 @@ namespace testador2
         private void BtAbrirClick(Object sender, EventArgs e) {
             try {
                 this.Cursor = Cursors.WaitCursor;
+                // Nothing is reset when the dialog is cancelled or no .xml name was chosen.
+                if (this.ofd.ShowDialog() != DialogResult.OK || !this.ofd.FileName.Contains(".xml")) return;
                 // This reads the checkbox before the file is loaded. The checkbox is set again
                 // further down from the lot complement.
                 this.tabServicos.Enabled = !this.ckbAbrasf.Checked;
@@ -19,10 +21,6 @@ namespace testador2
                 this.gSalvo = false;
                 this.giPos = 0;
                 this.tPos = 0;
-                this.ofd.ShowDialog();
-                // The resets above have already run when this returns. The finally block still
-                // restores the cursor.
-                if (!this.ofd.FileName.Contains(".xml")) return;
                 this.Cursor = Cursors.WaitCursor;
                 this.filename = this.ofd.FileName;
                 this.lblRodape.Text = this.filename;
@@ -301,9 +299,9 @@ namespace testador2
         private void BtSalvarClick(Object sender, EventArgs e) {
             try {
                 this.Cursor = Cursors.WaitCursor;
-                this.sfd.ShowDialog();
-                // The early return still reaches finally, so the cursor is restored.
-                if (!this.sfd.FileName.Contains(".xml")) return;
+                // The early return still reaches finally, so the cursor is restored. A cancelled
+                // dialog writes nothing.
+                if (this.sfd.ShowDialog() != DialogResult.OK || !this.sfd.FileName.Contains(".xml")) return;
                 this.filename = this.sfd.FileName;
                 salva(this.filename, false);
                 this.lblRodape.Text = this.filename;
