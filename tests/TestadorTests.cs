@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Schema;
 using nfsetipos;
@@ -191,6 +192,30 @@ namespace tests
                 Assert.Equal("Rapida", salvo.ComplementoRps[1].Complemento[1].Valor);
                 Assert.Equal(ItemChoiceType.Cnpj, salvo.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.ItemElementName);
                 Assert.Equal(4, salvo.ComplementoServicos.Length);
+            }
+        }
+
+        [Fact]
+        public void ABatchWithoutComplementsOpensAndSavesTheFieldsFilledAlone()
+        {
+            string arquivo = Tela.CopiaExemplo();
+            File.WriteAllText(arquivo, Regex.Replace(File.ReadAllText(arquivo), @"<(Complemento(Lote|Rps|Servicos))>.*?</\1>", "", RegexOptions.Singleline));
+            using (Form f = Tela.Abre(arquivo, true))
+            {
+                Assert.Equal("101", Texto(f, "tbNumeroRps"));
+                Assert.Equal("1", Texto(f, "tbQuantidadeServicos"));
+                Tela.Campo<CheckBox>(f, "ckbAbrasf").Checked = true;
+                Tela.Chama(f, "salva", arquivo, false);
+                BeltaroEnviarLoteRpsEnvio salvo = Municipio.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(arquivo));
+                Assert.Equal("true", salvo.ComplementoLote.Complemento[0].Valor);
+                Assert.Null(salvo.ComplementoRps);
+
+                Tela.Campo<TextBox>(f, "tbObservacaoRps").Text = "Entregar cedo";
+                Tela.Campo<TextBox>(f, "tbFonePrestador").Text = "1122223333";
+                Tela.Chama(f, "salva", arquivo, false);
+                salvo = Municipio.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(arquivo));
+                Assert.Equal("Entregar cedo", salvo.ComplementoRps[1].Observacao);
+                Assert.Equal("1122223333", salvo.ComplementoLote.DadosPrestador.Contato.Telefone);
             }
         }
 

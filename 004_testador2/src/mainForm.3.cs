@@ -230,20 +230,21 @@ namespace testador2
                     this.cbProducao.Checked = this.envio.Ambiente.Equals("p");
                 }
                 //Memoria
-                int ili = this.envio.ComplementoServicos.Length + 50;
+                int ili = (this.envio.ComplementoServicos != null ? this.envio.ComplementoServicos.Length : 0) + 50;
 
                 this.envioMem = new BeltaroEnviarLoteRpsEnvio();
                 var cs = new tcComplementoServico();
                 cs.IdentificacaoRps = new tcIdentificacaoRps();
                 this.envioMem.ComplementoServicos = new tcComplementoServico[ili];
-                for (int c=0; c<this.envio.ComplementoServicos.Length / this.envio.EnviarLoteRpsEnvio.LoteRps.QuantidadeRps; c++) {
+                for (int c=0; this.envio.ComplementoServicos != null && c<this.envio.ComplementoServicos.Length / this.envio.EnviarLoteRpsEnvio.LoteRps.QuantidadeRps; c++) {
                     this.envioMem.ComplementoServicos[c] = this.envio.ComplementoServicos[c];
                 }
                 
-                // Fills the services tab from position 0, in step with the first RPS shown above.
-                this.PreencheAbaServicos(this.envio, 0);
+                // Fills the services tab from position 0, in step with the first RPS shown above,
+                // when the file has service complements.
+                if (this.envio.ComplementoServicos != null) this.PreencheAbaServicos(this.envio, 0);
                 this.dgvCompLote.Rows.Clear();
-                if (this.envio.ComplementoLote.Complemento != null) {
+                if (this.envio.ComplementoLote != null && this.envio.ComplementoLote.Complemento != null) {
                     // The same array is reused for every row. Only the first two slots are
                     // rewritten each time, one for the name column and one for the value column.
                     object[] vItem = new object[this.envio.ComplementoLote.Complemento.Length*2];
@@ -254,7 +255,7 @@ namespace testador2
                     }
                 }
                 this.dgvCompRps.Rows.Clear();
-                if (this.envio.ComplementoRps[0].Complemento != null) {
+                if (this.envio.ComplementoRps != null && this.envio.ComplementoRps[0].Complemento != null) {
                     object[] vItem = new object[this.envio.ComplementoRps[0].Complemento.Length * 2];
                     for (int c = 0; c < this.envio.ComplementoRps[0].Complemento.Length; c++) {
                         vItem[0] = this.envio.ComplementoRps[0].Complemento[c].Nome;
@@ -263,7 +264,7 @@ namespace testador2
                     }
                 }
                 this.dgvCompServ.Rows.Clear();
-                if (this.envio.ComplementoServicos[0].Complemento != null) {
+                if (this.envio.ComplementoServicos != null && this.envio.ComplementoServicos[0].Complemento != null) {
                     object[] vItem = new object[this.envio.ComplementoServicos[0].Complemento.Length * 2];
                     for (int c = 0; c < this.envio.ComplementoServicos[0].Complemento.Length; c++) {
                         vItem[0] = this.envio.ComplementoServicos[0].Complemento[c].Nome;

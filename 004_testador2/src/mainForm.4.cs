@@ -257,7 +257,7 @@ namespace testador2
                 }
                 valor.EnviarLoteRpsEnvio.LoteRps.ListaRps[i].InfDeclaracaoPrestacaoServico.RegimeEspecialTributacaoSpecified = listaRps[i].RegimeEspecialTributacaoSpecified;
 
-                if (tbNomeMunicipioTomador.Text.Trim().Length > 0 || tbIETomador.Text.Trim().Length > 0)
+                if (tbNomeMunicipioTomador.Text.Trim().Length > 0 || tbIETomador.Text.Trim().Length > 0 || tbObservacaoRps.Text.Trim().Length > 0)
                 {
                     valor.ComplementoRps[i] = new tcComplementoRps();
                     valor.ComplementoRps[i].IdentificacaoRps = new tcIdentificacaoRps();
@@ -498,8 +498,8 @@ namespace testador2
                 tbMunicipioPrestador.Text.Trim().Length > 0 ||
                 tbUfPrestador.Text.Trim().Length > 0 ||
                 tbCepPrestador.Text.Trim().Length > 0 ||
-                tbNumeroPrestador.Text.Trim().Length > 0 ||
-                tbNumeroPrestador.Text.Trim().Length > 0 ||
+                tbFonePrestador.Text.Trim().Length > 0 ||
+                tbEmailPrestador.Text.Trim().Length > 0 ||
                 tbNomeMunicipioPrestador.Text.Trim().Length > 0 ||
                 tbArquivo.Text.Trim().Length > 0 ||
                 tbObservacaoLote.Text.Trim().Length > 0)
@@ -517,11 +517,13 @@ namespace testador2
                 valor.ComplementoLote.DadosPrestador.Endereco.Numero = ValorString(tbNumeroPrestador.Text);
                 valor.ComplementoLote.DadosPrestador.Endereco.Complemento = ValorString(tbComplementoPrestador.Text);
                 valor.ComplementoLote.DadosPrestador.Endereco.Bairro = ValorString(tbBairroPrestador.Text);
-                // The provider municipality code must be numeric whenever this block runs. A blank
-                // field throws FormatException even when a different field caused the block to
-                // run.
-                valor.ComplementoLote.DadosPrestador.Endereco.CodigoMunicipio = Int32.Parse(tbMunicipioPrestador.Text);
-                valor.ComplementoLote.DadosPrestador.Endereco.CodigoMunicipioSpecified = true;
+                // The provider municipality code is written only when its field is filled, and
+                // must then be numeric.
+                if (tbMunicipioPrestador.Text.Trim().Length > 0)
+                {
+                    valor.ComplementoLote.DadosPrestador.Endereco.CodigoMunicipio = Int32.Parse(tbMunicipioPrestador.Text);
+                    valor.ComplementoLote.DadosPrestador.Endereco.CodigoMunicipioSpecified = true;
+                }
                 valor.ComplementoLote.DadosPrestador.Endereco.Uf = ValorString(tbUfPrestador.Text);
                 int cdPais = 0;
                 if (Int32.TryParse(tbCodigoPaisPrestador.Text, out cdPais))
@@ -569,6 +571,7 @@ namespace testador2
                 registro++;
             }
 
+            if (valor.ComplementoLote == null) valor.ComplementoLote = new tcComplementoLote();
             valor.ComplementoLote.Complemento = new tcComplemento[registro];
 
             // A grid row named "ABRASF" keeps its position, but its value is always replaced by
