@@ -66,6 +66,13 @@ namespace tests
                 depois.ComplementoServicos.Select(c => Tuple.Create(c.IdentificacaoRps.Numero, c.SeqServico, c.Servico.Valores.ValorServicos)));
         }
 
+        static string[] Substituidos(string arquivo)
+        {
+            return Municipio.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(arquivo)).EnviarLoteRpsEnvio.LoteRps.ListaRps
+                .Select(r => r.InfDeclaracaoPrestacaoServico.Rps.RpsSubstituido)
+                .Select(s => s == null ? "" : s.Numero + "/" + s.Serie + "/" + s.Tipo).ToArray();
+        }
+
         [Fact]
         public void CancelarDisarmsExcluirAndASubstitutedRpsIsStoredAfterIncluir()
         {
@@ -95,10 +102,18 @@ namespace tests
                 {
                     Tela.Clica(f, botao);
                     Tela.Chama(f, "salva", arquivo, false);
-                    Assert.Equal(new[] { "90/B/1", "", "" }, Municipio.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(arquivo)).EnviarLoteRpsEnvio.LoteRps.ListaRps
-                        .Select(r => r.InfDeclaracaoPrestacaoServico.Rps.RpsSubstituido)
-                        .Select(s => s == null ? "" : s.Numero + "/" + s.Serie + "/" + s.Tipo));
+                    Assert.Equal(new[] { "90/B/1", "", "" }, Substituidos(arquivo));
                 }
+
+                // An RPS included after one that replaces another takes that replacement too.
+                Tela.Campo<TextBox>(f, "tbNumeroRpsSubstituido").Text = "91";
+                Tela.Campo<TextBox>(f, "tbSerieRpsSubstituido").Text = "C";
+                Tela.Campo<TextBox>(f, "tbTipoRpsSubstituido").Text = "1";
+                Tela.Clica(f, "BtnConfirmaRPSClick");
+                Tela.Clica(f, "BtnIncluirRPSClick");
+                Tela.Clica(f, "BtnConfirmaRPSClick");
+                Tela.Chama(f, "salva", arquivo, false);
+                Assert.Equal(new[] { "90/B/1", "", "91/C/1", "91/C/1" }, Substituidos(arquivo));
             }
         }
 

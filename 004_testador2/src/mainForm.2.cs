@@ -98,11 +98,11 @@ namespace testador2
 				if(listaRps[tPos].Rps.RpsSubstituido != null)
 				{
 					subRps.Add(new nfsetipos.tcIdentificacaoRps());
-					subRps[rPos].Numero = tbNumeroRpsSubstituido.Text;
-					subRps[rPos].Serie = tbSerieRpsSubstituido.Text;
-					subRps[rPos].Tipo= Convert.ToSByte(tbTipoRpsSubstituido.Text);
+					subRps[subRps.Count - 1].Numero = tbNumeroRpsSubstituido.Text;
+					subRps[subRps.Count - 1].Serie = tbSerieRpsSubstituido.Text;
+					subRps[subRps.Count - 1].Tipo= Convert.ToSByte(tbTipoRpsSubstituido.Text);
 					
-					infRps[rPos].RpsSubstituido = subRps[rPos];
+					infRps[rPos].RpsSubstituido = subRps[subRps.Count - 1];
 				}
 				
 				infRps[rPos].IdentificacaoRps = idRps[rPos];
