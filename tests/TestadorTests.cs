@@ -146,6 +146,17 @@ namespace tests
                 Assert.Equal("2", Texto(f, "tbQuantidadeRps"));
                 Assert.Equal("102", Texto(f, "tbNumeroRps"));
                 Assert.Equal("2/2", Texto(f, "tbPosicaoRps"));
+
+                // A refused Excluir leaves the RPS on screen as the one that Confirmar edits.
+                Tela.Clica(f, "BtnPrimeiroRPSClick");
+                Tela.Clica(f, "BtnExcluirRPSClick");
+                Tela.ComDialogo(() => Tela.Clica(f, "BtnConfirmaRPSClick"), d => d.Close());
+                Tela.Campo<TextBox>(f, "tbRazaoTomador").Text = "Outro Cliente";
+                Tela.Clica(f, "BtnConfirmaRPSClick");
+                Assert.Equal("101", Texto(f, "tbNumeroRps"));
+                Tela.Clica(f, "BtnUltimoRPSClick");
+                Assert.Equal("102", Texto(f, "tbNumeroRps"));
+                Assert.Equal("Maria da Silva", Texto(f, "tbRazaoTomador"));
             }
         }
 

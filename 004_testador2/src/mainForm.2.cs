@@ -403,15 +403,16 @@ namespace testador2
 		{
 			// Only the last receipt may be removed. Its one-based position is compared as text
 			// with the sequence box, so a last index of 2 must match "3".
-			tPos = UltimoRpsPos();
-			int tc = tPos + 1;
+			// tPos stays on the receipt shown when the removal is refused.
+			int tc = UltimoRpsPos() + 1;
 			
 			if(tc.ToString() != tbSeqRps.Text)
 				System.Windows.Forms.MessageBox.Show("Pode-se excluir apenas o último RPS!","Exclusão de RPS"  ,MessageBoxButtons.OK, MessageBoxIcon.Information);
-			else if(tPos == 0)
+			else if(tc == 1)
 				System.Windows.Forms.MessageBox.Show("Deve existir pelo menos um RPS!","Exclusão de RPS"  ,MessageBoxButtons.OK, MessageBoxIcon.Information);
 			else
 			{
+				tPos = UltimoRpsPos();
 				// rPos is decremented first so it points at the last entry of the parallel lists.
 				// When no receipt was added in this session it goes negative, and the lists stay
 				// untouched.

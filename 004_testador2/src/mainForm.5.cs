@@ -208,16 +208,15 @@ namespace testador2
         /// </summary>
         void BtnExcluirClick(object sender, EventArgs e)
         {
-            giPos = UltimoServicoPos();
-
             // Only the last service may be removed. With the last index at 3, only a form showing
-            // seq "4" passes this check.
-            int wQtd = giPos + 1;
+            // seq "4" passes this check, and giPos stays on the service shown when it fails.
+            int wQtd = UltimoServicoPos() + 1;
             if (wQtd.ToString() != tbSeqServicoit.Text)
             {
                 MessageBox.Show("Pode-se excluir apenas o último Serviço!", "Exclusão de Serviço", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
+            giPos = UltimoServicoPos();
 
             // Index 0 is never cleared, so at least one service always remains.
             if (giPos == 0)
