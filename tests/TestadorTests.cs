@@ -172,6 +172,7 @@ namespace tests
                 Tela.Campo<TextBox>(f, "tbQuantidadeit").Text = "3";
                 Tela.Campo<TextBox>(f, "tbDescontoIncondicionadoit").Text = 1.5m.ToString();
                 Tela.Campo<TextBox>(f, "tbDescontoCondicionadoit").Text = 0.5m.ToString();
+                Tela.Campo<DataGridView>(f, "dgvCompServ").Rows.Add("Garantia", null);
                 Assert.Equal(28m.ToString("N2"), Texto(f, "tbValorServicosit"));
                 Assert.Equal(1.4m.ToString("N2"), Texto(f, "tbValorIssit"));
                 Tela.Clica(f, "BtnConfirmarClick");
@@ -184,6 +185,7 @@ namespace tests
                 Assert.Equal("2/3", Texto(f, "tbPosicaoItens"));
                 Assert.Equal("Implantacao", Texto(f, "tbDiscriminacaoit"));
                 Tela.Clica(f, "BtnUltimoClick");
+                Assert.Equal("Garantia", Tela.Campo<DataGridView>(f, "dgvCompServ")[0, 1].Value);
                 Tela.Clica(f, "BtnExcluirClick");
                 Assert.Equal("2/2", Texto(f, "tbPosicaoItens"));
                 Assert.Equal(1000m.ToString("N2"), Texto(f, "tbValorServicos"));
@@ -251,6 +253,7 @@ namespace tests
             string arquivo = Tela.CopiaExemplo();
             using (Form f = Tela.Abre(arquivo, false))
             {
+                Tela.Campo<DataGridView>(f, "dgvCompServ").Rows.Add("Garantia", null);
                 Tela.Campo<CheckBox>(f, "ckbAbrasf").Checked = true;
                 Tela.Campo<TextBox>(f, "tbCnpj").Text = "12345678909";
                 Tela.Chama(f, "salva", arquivo, false);
@@ -260,6 +263,7 @@ namespace tests
                 // ABRASF mode splits each RPS into QuantidadeServicos equal lines.
                 Assert.Equal(4, salvo.ComplementoServicos.Length);
                 Assert.Equal(500m, salvo.ComplementoServicos[3].ValorUnitario);
+                Assert.Equal("Garantia", salvo.ComplementoServicos[3].Complemento[1].Nome);
             }
         }
 

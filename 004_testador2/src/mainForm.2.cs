@@ -381,13 +381,14 @@ namespace testador2
 	                }
 	                // The array is rebuilt on every save, so rows deleted from the grid disappear
 	                // from the item. Rows are read by index, which assumes the placeholder is
-	                // last. An empty cell throws on ToString.
+	                // last. An empty name cell throws on ToString; an empty
+	                // value cell gives an empty value.
 	                envioMem.ComplementoServicos[rpsSeq].Complemento = new nfsetipos.tcComplemento[count];
 	                for (int i = 0; i < count; i++)
 	                {
 	                    envioMem.ComplementoServicos[rpsSeq].Complemento[i] = new nfsetipos.tcComplemento();
 	                    envioMem.ComplementoServicos[rpsSeq].Complemento[i].Nome = dgvCompServ[0,i].Value.ToString();
-	                    envioMem.ComplementoServicos[rpsSeq].Complemento[i].Valor = dgvCompServ[1,i].Value.ToString();
+	                    envioMem.ComplementoServicos[rpsSeq].Complemento[i].Valor = Convert.ToString(dgvCompServ[1,i].Value);
 	                }	
 			// Totals are recomputed after the item is stored so the receipt boxes include it.
 			CalculaTotalAbrasf();	

@@ -335,12 +335,12 @@ namespace testador2
                 }
             }
             envio.ComplementoServicos[piPos].Complemento = new tcComplemento[n];
-            // Reads rows 0 to n-1, so this relies on the new-row placeholder being last. A cell
-            // whose Value is null throws on ToString.
+            // Reads rows 0 to n-1, so this relies on the new-row placeholder being last. A name
+            // cell whose Value is null throws on ToString; an empty value cell gives "".
             for (Int32 i = 0; i < n; i++) {
                 envio.ComplementoServicos[piPos].Complemento[i] = new tcComplemento();
                 envio.ComplementoServicos[piPos].Complemento[i].Nome = this.dgvCompServ[0, i].Value.ToString();
-                envio.ComplementoServicos[piPos].Complemento[i].Valor = this.dgvCompServ[1, i].Value.ToString();
+                envio.ComplementoServicos[piPos].Complemento[i].Valor = Convert.ToString(this.dgvCompServ[1, i].Value);
             }
         }
 

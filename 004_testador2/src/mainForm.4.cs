@@ -283,10 +283,10 @@ namespace testador2
                     for (int cx = 0; cx < tamanho; cx++)
                     {
                         valor.ComplementoRps[i].Complemento[cx] = new tcComplemento();
-                        // The same grid rows are copied into every RPS. Both cells must hold a
+                        // The same grid rows are copied into every RPS. The name cell must hold a
                         // value, because an empty cell has a null Value and ToString on it throws.
                         valor.ComplementoRps[i].Complemento[cx].Nome = dgvCompRps[0, cx].Value.ToString();
-                        valor.ComplementoRps[i].Complemento[cx].Valor = dgvCompRps[1, cx].Value.ToString();
+                        valor.ComplementoRps[i].Complemento[cx].Valor = Convert.ToString(dgvCompRps[1, cx].Value);
                     }
                 }
 
@@ -550,8 +550,8 @@ namespace testador2
 
             // Counts the filled rows of the batch complement grid and notes whether one is named
             // "ABRASF", using an exact, case-sensitive match. The placeholder row a DataGridView
-            // keeps for new input reports IsNewRow and is not counted. Every counted cell must
-            // hold a value, because Value is null for an empty cell and ToString on it throws.
+            // keeps for new input reports IsNewRow and is not counted. Every counted name cell
+            // must hold a value, because Value is null for an empty cell and ToString on it throws.
             for (int jz = 0; jz < dgvCompLote.RowCount; jz++)
             {
                 if (dgvCompLote.Rows[jz].IsNewRow == false)
@@ -595,7 +595,7 @@ namespace testador2
                     }
                     else
                     {
-                        valor.ComplementoLote.Complemento[jz].Valor = dgvCompLote[1, jz].Value.ToString();
+                        valor.ComplementoLote.Complemento[jz].Valor = Convert.ToString(dgvCompLote[1, jz].Value);
                     }
                 }
             }
@@ -607,7 +607,7 @@ namespace testador2
                 {
                     valor.ComplementoLote.Complemento[jz] = new tcComplemento();
                     valor.ComplementoLote.Complemento[jz].Nome = dgvCompLote[0, jz].Value.ToString();
-                    valor.ComplementoLote.Complemento[jz].Valor = dgvCompLote[1, jz].Value.ToString();
+                    valor.ComplementoLote.Complemento[jz].Valor = Convert.ToString(dgvCompLote[1, jz].Value);
                 }
                 valor.ComplementoLote.Complemento[registro - 1] = new tcComplemento();
                 valor.ComplementoLote.Complemento[registro - 1].Nome = "ABRASF";
