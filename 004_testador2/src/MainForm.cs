@@ -575,13 +575,13 @@ namespace testador2
         }
 
         /// <summary>
-        /// The count of existing items is used as the index. With three items, i is 3, so
-        /// envioMem.ComplementoServicos must already hold a fourth entry when this runs.
+        /// The last stored item is shown, so a new one starts from its values. With three items,
+        /// i is 2.
         /// </summary>
         private void IncluiServico()
         {
             int i;
-            i = envioMem.ComplementoServicos.Length;
+            i = UltimoServicoPos();
             PreencheAbaServicos(envioMem, i);
         }
         #endregion

@@ -257,7 +257,7 @@ namespace testador2
 			{
 				listaRps[tPos].Servico.CodigoMunicipio = int.Parse(tbCodigoMunicipio.Text);
 			}
-			if(tbCodigoMunicipio.Text != "")
+			if(tbCodigoPaisServico.Text != "")
 			{
 				listaRps[tPos].Servico.CodigoPais = tbCodigoPaisServico.Text;
 			}

@@ -22,7 +22,7 @@ namespace testador2
 
             if (ckbAbrasf.Checked == true)
             {
-                if (tbQuantidadeServicos.Text == null)
+                if (!Int32.TryParse(tbQuantidadeServicos.Text, out _))
                 {
 
                     MessageBox.Show("Campo Quantidade de Serviços inválido!", "Testador2", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -176,7 +176,7 @@ namespace testador2
                 {
                     tcServico.CodigoMunicipio = listaRps[i].Servico.CodigoMunicipio;
                 }
-                if (this.tbCodigoMunicipio.Text != "")
+                if (this.tbCodigoPaisServico.Text != "")
                 {
                     tcServico.CodigoPais = ValorString(tbCodigoPaisServico.Text);
                 }

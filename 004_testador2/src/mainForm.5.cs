@@ -50,6 +50,7 @@ namespace testador2
                 // "p" selects production. Any unchecked state sends "h", the approval environment.
                 selecionaTestes.ambiente = (cbProducao.Checked) ? "p" : "h";
                 selecionaTestes.ShowDialog();
+                selecionaTestes.Dispose();
             }
             finally
             {
