@@ -16,7 +16,7 @@ namespace tests
         // The sample batch with RPS numbers no other test has sent to the stand-in.
         internal static BeltaroEnviarLoteRpsEnvio Lote()
         {
-            BeltaroEnviarLoteRpsEnvio lote = Municipio.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(Path.Combine(RemoverTests.Raiz(), "004_testador2", "exemplo", "lote.xml")));
+            BeltaroEnviarLoteRpsEnvio lote = Municipio.Le<BeltaroEnviarLoteRpsEnvio>(File.ReadAllText(Path.Combine(RemoverTests.Raiz(), "testador2", "exemplo", "lote.xml")));
             foreach (tcDeclaracaoPrestacaoServico rps in lote.EnviarLoteRpsEnvio.LoteRps.ListaRps)
                 rps.InfDeclaracaoPrestacaoServico.Rps.IdentificacaoRps.Numero = (++sequencia).ToString();
             return lote;

@@ -34,7 +34,7 @@ namespace tests
         public void RemovesOnlyTheNaoRegistraComplement()
         {
             string pasta = Path.Combine(Path.GetTempPath(), "remover" + Guid.NewGuid().ToString("N"));
-            string bin = Path.Combine(Raiz(), "003_RemoverComplementoNaoRegistra", "bin", "Debug", "net10.0");
+            string bin = Path.Combine(Raiz(), "RemoverComplementoNaoRegistra", "bin", "Debug", "net10.0");
             Directory.CreateDirectory(pasta);
             foreach (string f in Directory.GetFiles(bin))
                 File.Copy(f, Path.Combine(pasta, Path.GetFileName(f)));

@@ -76,7 +76,7 @@ namespace tests
             string pasta = Path.Combine(Path.GetTempPath(), "testador" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(pasta);
             string arquivo = Path.Combine(pasta, "lote.xml");
-            File.Copy(Path.Combine(RemoverTests.Raiz(), "004_testador2", "exemplo", "lote.xml"), arquivo);
+            File.Copy(Path.Combine(RemoverTests.Raiz(), "testador2", "exemplo", "lote.xml"), arquivo);
             return arquivo;
         }
 

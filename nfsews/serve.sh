@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Serves IntegradorNFSe.asmx on http://127.0.0.1:PORT/ (default 8080): nginx in front of
-# fastcgi-mono-server4 on PORT + 1. Build first: dotnet build 002_nfsews
+# fastcgi-mono-server4 on PORT + 1. Build first: dotnet build nfsews
 set -e
 cd "$(dirname "$0")"
 site=$(pwd)
