@@ -190,7 +190,7 @@ namespace testador2
 				listaRps[tPos].Rps.IdentificacaoRps.Serie = tbSerie.Text;
 				listaRps[tPos].Rps.DataEmissao = DateTime.Parse(tbDataEmissao.Text);
 				listaRps[tPos].Competencia = DateTime.Parse(tbCompetencia.Text);
-				listaRps[tPos].Rps.IdentificacaoRps.Tipo = sbyte.Parse(cbxTipo.Text.Substring(0,1).ToString());
+				listaRps[tPos].Rps.IdentificacaoRps.Tipo = sbyte.Parse(cbxTipo.Text.Substring(0,1));
 				
 				// RPS original nao substituido e  RPS substituido preenchido
 				if(listaRps[tPos].Rps.RpsSubstituido == null && tbNumeroRpsSubstituido.Text != ""
@@ -291,8 +291,8 @@ namespace testador2
 			listaRps[tPos].Servico.Valores.DescontoIncondicionadoSpecified = listaRps[tPos].Servico.Valores.DescontoIncondicionado > 0;
 			listaRps[tPos].Servico.Valores.DescontoCondicionado = decimal.Parse(tbCondicionado.Text);
 			listaRps[tPos].Servico.Valores.DescontoCondicionadoSpecified = listaRps[tPos].Servico.Valores.DescontoCondicionado > 0;			
-			listaRps[tPos].Servico.IssRetido = sbyte.Parse(cbxIssRetido.Text.Substring(0,1).ToString());
-			listaRps[tPos].Servico.ExigibilidadeISS = sbyte.Parse(cbxExigibilidadeIss.Text.Substring(0,1).ToString());	
+			listaRps[tPos].Servico.IssRetido = sbyte.Parse(cbxIssRetido.Text.Substring(0,1));
+			listaRps[tPos].Servico.ExigibilidadeISS = sbyte.Parse(cbxExigibilidadeIss.Text.Substring(0,1));	
 			
 			listaRps[tPos].Tomador.IdentificacaoTomador.CpfCnpj.Item = tbCnpjTomador.Text;
 			listaRps[tPos].Tomador.IdentificacaoTomador.InscricaoMunicipal = tbInscricaoMunicipalTomador.Text;

@@ -408,13 +408,11 @@ namespace testador2
             tbNumeroRpsSubstituido.Text = "";
             tbSerieRpsSubstituido.Text = "";
             tbTipoRpsSubstituido.Text = "";
-            // Casting to object forces a plain reference check, so any == operator defined on the
-            // type is bypassed.
-            if ((object)listaRps[tPos].Rps.RpsSubstituido != null)
+            if (listaRps[tPos].Rps.RpsSubstituido != null)
             {
-                if ((object)listaRps[tPos].Rps.RpsSubstituido.Numero != null)
+                if (listaRps[tPos].Rps.RpsSubstituido.Numero != null)
                     tbNumeroRpsSubstituido.Text = listaRps[tPos].Rps.RpsSubstituido.Numero;
-                if ((object)listaRps[tPos].Rps.RpsSubstituido.Serie != null)
+                if (listaRps[tPos].Rps.RpsSubstituido.Serie != null)
                     tbSerieRpsSubstituido.Text = listaRps[tPos].Rps.RpsSubstituido.Serie;
                 // A Tipo of 0 is taken to mean no type, and the box stays empty.
                 if (listaRps[tPos].Rps.RpsSubstituido.Tipo > 0)
@@ -461,9 +459,9 @@ namespace testador2
 
             // Tomador
             tbInscricaoMunicipalTomador.Text = "";
-            if ((object)listaRps[tPos].Tomador.IdentificacaoTomador != null)
+            if (listaRps[tPos].Tomador.IdentificacaoTomador != null)
             {
-                if ((object)listaRps[tPos].Tomador.IdentificacaoTomador.CpfCnpj != null)
+                if (listaRps[tPos].Tomador.IdentificacaoTomador.CpfCnpj != null)
                 {
                     tbCnpjTomador.Text = listaRps[tPos].Tomador.IdentificacaoTomador.CpfCnpj.Item;
                 }
@@ -484,7 +482,7 @@ namespace testador2
             tbFoneTomador.Text = "";
             tbEmailTomador.Text = "";
 
-            if ((object)listaRps[tPos].Tomador.Endereco != null)
+            if (listaRps[tPos].Tomador.Endereco != null)
             {
                 tbEnderecoTomador.Text = listaRps[tPos].Tomador.Endereco.Endereco;
                 tbNumeroTomador.Text = listaRps[tPos].Tomador.Endereco.Numero;
@@ -504,7 +502,7 @@ namespace testador2
                 tbUfTomador.Text = listaRps[tPos].Tomador.Endereco.Uf;
                 tbCepTomador.Text = listaRps[tPos].Tomador.Endereco.Cep;
             }
-            if ((object)listaRps[tPos].Tomador.Contato != null)
+            if (listaRps[tPos].Tomador.Contato != null)
             {
                 tbFoneTomador.Text = listaRps[tPos].Tomador.Contato.Telefone;
                 tbEmailTomador.Text = listaRps[tPos].Tomador.Contato.Email;
