@@ -233,8 +233,6 @@ namespace testador2
                 int ili = (this.envio.ComplementoServicos != null ? this.envio.ComplementoServicos.Length : 0) + 50;
 
                 this.envioMem = new BeltaroEnviarLoteRpsEnvio();
-                var cs = new tcComplementoServico();
-                cs.IdentificacaoRps = new tcIdentificacaoRps();
                 this.envioMem.ComplementoServicos = new tcComplementoServico[ili];
                 for (int c=0; this.envio.ComplementoServicos != null && c<this.envio.ComplementoServicos.Length / this.envio.EnviarLoteRpsEnvio.LoteRps.QuantidadeRps; c++) {
                     this.envioMem.ComplementoServicos[c] = this.envio.ComplementoServicos[c];

@@ -450,10 +450,9 @@ namespace testador2
         /// </summary>
         void BtnDataEmissaoClick(object sender, EventArgs e)
         {
-            System.Globalization.CultureInfo ci = CultureInfo.InvariantCulture;
             // The invariant culture keeps "/" and ":" literal whatever the Windows locale's date
             // separators are.
-            tbDataEmissao.Text = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss", ci);
+            tbDataEmissao.Text = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -462,8 +461,7 @@ namespace testador2
         /// </summary>
         void BtnCompetenciaClick(object sender, EventArgs e)
         {
-            System.Globalization.CultureInfo ci = CultureInfo.InvariantCulture;
-            tbCompetencia.Text = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss", ci);
+            tbCompetencia.Text = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
         protected override void Dispose(bool disposing)

@@ -19,16 +19,15 @@ namespace testador2
 		{
 			decimal sumValorServico, sumDeducoes, sumPis, sumCofins, sumIr, sumCsll, sumRetencoes, sumInss;
 			decimal sumIncondicionado, sumCondicionado, sumIss;
-			int cont, qtdNum;
+			int qtdNum;
 			sumValorServico = sumDeducoes = sumPis = sumCofins = sumIr = sumCsll = sumRetencoes = sumInss = 0;
-			sumIncondicionado = sumCondicionado = sumIss = cont = 0;
+			sumIncondicionado = sumCondicionado = sumIss = 0;
 			qtdNum = 0;
 			
 			while(qtdNum<envioMem.ComplementoServicos.Length)
 			{
 				if(envioMem.ComplementoServicos[qtdNum] != null)
 				{
-				   cont++;
 				   sumValorServico += envioMem.ComplementoServicos[qtdNum].Servico.Valores.ValorServicos;
 				   sumDeducoes += envioMem.ComplementoServicos[qtdNum].Servico.Valores.ValorDeducoes;
 				   sumPis += envioMem.ComplementoServicos[qtdNum].Servico.Valores.ValorPis;
@@ -327,8 +326,7 @@ namespace testador2
 			// already hold them.
 			if(gbIncluindo)
 			{
-				nfsetipos.tcComplementoServico sv = new nfsetipos.tcComplementoServico();
-				envioMem.ComplementoServicos[rpsSeq] = sv;
+				envioMem.ComplementoServicos[rpsSeq] = new nfsetipos.tcComplementoServico();
 				envioMem.ComplementoServicos[rpsSeq].IdentificacaoRps = new nfsetipos.tcIdentificacaoRps();
 				envioMem.ComplementoServicos[rpsSeq].Servico = new nfsetipos.tcDadosServico();
 				envioMem.ComplementoServicos[rpsSeq].Servico.Valores = new nfsetipos.tcValoresDeclaracaoServico();
@@ -350,7 +348,6 @@ namespace testador2
 			envioMem.ComplementoServicos[rpsSeq].Servico.Valores.ValorIss = decimal.Parse(tbValorIssit.Text);
 			envioMem.ComplementoServicos[rpsSeq].Servico.Valores.Aliquota = decimal.Parse(tbAliquotait.Text);
 			envioMem.ComplementoServicos[rpsSeq].Servico.Valores.DescontoIncondicionado = decimal.Parse(tbDescontoIncondicionadoit.Text);
-			envioMem.ComplementoServicos[rpsSeq].Servico.Valores.DescontoCondicionado = decimal.Parse(tbDescontoCondicionadoit.Text);
 			envioMem.ComplementoServicos[rpsSeq].Servico.Valores.DescontoCondicionado = decimal.Parse(tbDescontoCondicionadoit.Text);
 			
 			envioMem.ComplementoServicos[rpsSeq].Servico.IssRetido = sbyte.Parse(cbxIssRetidoit.Text.Substring(0,1));

@@ -392,7 +392,6 @@ namespace testador2
                 }
                 else
                 {
-                    int valorInicial = 0;
                     // Copies the stored lines in order and stops at the first null slot, so
                     // anything stored after a gap is dropped. The same lines are written again for
                     // every RPS, each time tied to that RPS's number.
@@ -408,7 +407,7 @@ namespace testador2
                             // renumbered from the stored position, so the written sequence can
                             // have a gap. Example: if the second of three stored lines is skipped,
                             // the output has SeqServico 1 and 3.
-                            if (int.TryParse(envioMem.ComplementoServicos[zSer].SeqServico, out valorInicial))
+                            if (int.TryParse(envioMem.ComplementoServicos[zSer].SeqServico, out _))
                             {
                                 // serv supplies the line values, but every ...Specified flag below
                                 // is taken from tcServico, which was built for the whole RPS. A

@@ -341,11 +341,9 @@ namespace testador2
             // indexing ListaRps throws.
             for (i = 0; i < envio.EnviarLoteRpsEnvio.LoteRps.QuantidadeRps; i++)
             {
-                listaRps.Add(new tcInfDeclaracaoPrestacaoServico());
                 // Each entry is the same object as the deserialized RPS, not a copy, so edits made
-                // through listaRps change envio as well. The placeholder added on the previous
-                // line is replaced at once.
-                listaRps[i] = envio.EnviarLoteRpsEnvio.LoteRps.ListaRps[i].InfDeclaracaoPrestacaoServico;
+                // through listaRps change envio as well.
+                listaRps.Add(envio.EnviarLoteRpsEnvio.LoteRps.ListaRps[i].InfDeclaracaoPrestacaoServico);
                 // This overwrites Rps.Id with the RPS number on that shared object, so envio
                 // carries the new Id too. For example, an RPS numbered "17" gets Id "17" whatever
                 // Id the file held.
@@ -537,7 +535,6 @@ namespace testador2
             tbAliquotait.Text = envio.ComplementoServicos[iPos].Servico.Valores.Aliquota.ToString();
             tbDescontoIncondicionadoit.Text = envio.ComplementoServicos[iPos].Servico.Valores.DescontoIncondicionado.ToString();
             tbDescontoCondicionadoit.Text = envio.ComplementoServicos[iPos].Servico.Valores.DescontoCondicionado.ToString();
-            tbDescontoCondicionadoit.Text = envio.ComplementoServicos[iPos].Servico.Valores.DescontoCondicionado.ToString();
             cbxIssRetidoit.SelectedIndex = envio.ComplementoServicos[iPos].Servico.IssRetido == 1 ? 0 : 1;
 
             tbResponsavelRetencaoit.Text = envio.ComplementoServicos[iPos].Servico.ResponsavelRetencao.ToString();
@@ -574,13 +571,11 @@ namespace testador2
 
         /// <summary>
         /// The last stored item is shown, so a new one starts from its values. With three items,
-        /// i is 2.
+        /// the one at index 2 is shown.
         /// </summary>
         private void IncluiServico()
         {
-            int i;
-            i = UltimoServicoPos();
-            PreencheAbaServicos(envioMem, i);
+            PreencheAbaServicos(envioMem, UltimoServicoPos());
         }
         #endregion
     }
