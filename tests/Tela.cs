@@ -85,7 +85,7 @@ namespace tests
         {
             testador2.mainForm form = new testador2.mainForm();
             form.Show();
-            Campo<CheckBox>(form, "ckbValixaXml").Checked = valida;
+            Campo<CheckBox>(form, "ckbValidaXml").Checked = valida;
             Campo<OpenFileDialog>(form, "ofd").FileName = arquivo;
             ComDialogo(() => Clica(form, "BtAbrirClick"), f => ClicaBotao(f, "Open"));
             return form;

@@ -230,10 +230,10 @@ namespace testador2
                     this.cbProducao.Checked = this.envio.Ambiente.Equals("p");
                 }
                 //Memoria
-                int ili = (this.envio.ComplementoServicos != null ? this.envio.ComplementoServicos.Length : 0) + 50;
+                int tamanhoMem = (this.envio.ComplementoServicos != null ? this.envio.ComplementoServicos.Length : 0) + 50;
 
                 this.envioMem = new BeltaroEnviarLoteRpsEnvio();
-                this.envioMem.ComplementoServicos = new tcComplementoServico[ili];
+                this.envioMem.ComplementoServicos = new tcComplementoServico[tamanhoMem];
                 for (int c=0; this.envio.ComplementoServicos != null && c<this.envio.ComplementoServicos.Length / this.envio.EnviarLoteRpsEnvio.LoteRps.QuantidadeRps; c++) {
                     this.envioMem.ComplementoServicos[c] = this.envio.ComplementoServicos[c];
                 }

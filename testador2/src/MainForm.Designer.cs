@@ -246,7 +246,7 @@ namespace testador2
             this.btSalvar = new System.Windows.Forms.Button();
             this.btTestar = new System.Windows.Forms.Button();
             this.btFechar = new System.Windows.Forms.Button();
-            this.ckbValixaXml = new System.Windows.Forms.CheckBox();
+            this.ckbValidaXml = new System.Windows.Forms.CheckBox();
             this.ckbAbrasf = new System.Windows.Forms.CheckBox();
             this.cbProducao = new System.Windows.Forms.CheckBox();
             this.lblRodape = new System.Windows.Forms.Label();
@@ -317,7 +317,7 @@ namespace testador2
             this.panel2.Controls.Add(this.btSalvar);
             this.panel2.Controls.Add(this.btTestar);
             this.panel2.Controls.Add(this.btFechar);
-            this.panel2.Controls.Add(this.ckbValixaXml);
+            this.panel2.Controls.Add(this.ckbValidaXml);
             this.panel2.Controls.Add(this.ckbAbrasf);
             this.panel2.Controls.Add(this.cbProducao);
             this.panel2.Controls.Add(this.lblRodape);
@@ -1866,13 +1866,13 @@ namespace testador2
             this.btFechar.Text = "Fechar";
             this.btFechar.UseVisualStyleBackColor = true;
             this.btFechar.Click += new System.EventHandler(this.BtFecharClick);
-            // ckbValixaXml
-            this.ckbValixaXml.AutoSize = true;
-            this.ckbValixaXml.Location = new System.Drawing.Point(352, 12);
-            this.ckbValixaXml.Name = "ckbValixaXml";
-            this.ckbValixaXml.TabIndex = 122;
-            this.ckbValixaXml.Text = "Valida XML";
-            this.ckbValixaXml.UseVisualStyleBackColor = true;
+            // ckbValidaXml
+            this.ckbValidaXml.AutoSize = true;
+            this.ckbValidaXml.Location = new System.Drawing.Point(352, 12);
+            this.ckbValidaXml.Name = "ckbValidaXml";
+            this.ckbValidaXml.TabIndex = 122;
+            this.ckbValidaXml.Text = "Valida XML";
+            this.ckbValidaXml.UseVisualStyleBackColor = true;
             // ckbAbrasf
             this.ckbAbrasf.AutoSize = true;
             this.ckbAbrasf.Location = new System.Drawing.Point(452, 12);

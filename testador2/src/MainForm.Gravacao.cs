@@ -320,52 +320,52 @@ namespace testador2
 		{
 			// The sequence is one-based in the text box, so "1" addresses slot 0. It must fall
 			// inside the ComplementoServicos array.
-			int rpsSeq = int.Parse(tbSeqServicoit.Text) - 1;
+			int servicoPos = int.Parse(tbSeqServicoit.Text) - 1;
 			
 			// Only inclusion creates the item and its nested objects. When editing, the slot must
 			// already hold them.
 			if(gbIncluindo)
 			{
-				envioMem.ComplementoServicos[rpsSeq] = new nfsetipos.tcComplementoServico();
-				envioMem.ComplementoServicos[rpsSeq].IdentificacaoRps = new nfsetipos.tcIdentificacaoRps();
-				envioMem.ComplementoServicos[rpsSeq].Servico = new nfsetipos.tcDadosServico();
-				envioMem.ComplementoServicos[rpsSeq].Servico.Valores = new nfsetipos.tcValoresDeclaracaoServico();
+				envioMem.ComplementoServicos[servicoPos] = new nfsetipos.tcComplementoServico();
+				envioMem.ComplementoServicos[servicoPos].IdentificacaoRps = new nfsetipos.tcIdentificacaoRps();
+				envioMem.ComplementoServicos[servicoPos].Servico = new nfsetipos.tcDadosServico();
+				envioMem.ComplementoServicos[servicoPos].Servico.Valores = new nfsetipos.tcValoresDeclaracaoServico();
                 	}
-			envioMem.ComplementoServicos[rpsSeq].IdentificacaoRps.Numero = tbNumeroRps.Text;
-			envioMem.ComplementoServicos[rpsSeq].IdentificacaoRps.Serie = tbSerie.Text;
-			envioMem.ComplementoServicos[rpsSeq].IdentificacaoRps.Tipo = sbyte.Parse(cbxTipo.Text.Substring(0,1));
-		        envioMem.ComplementoServicos[rpsSeq].SeqServico = tbSeqServicoit.Text;
+			envioMem.ComplementoServicos[servicoPos].IdentificacaoRps.Numero = tbNumeroRps.Text;
+			envioMem.ComplementoServicos[servicoPos].IdentificacaoRps.Serie = tbSerie.Text;
+			envioMem.ComplementoServicos[servicoPos].IdentificacaoRps.Tipo = sbyte.Parse(cbxTipo.Text.Substring(0,1));
+		        envioMem.ComplementoServicos[servicoPos].SeqServico = tbSeqServicoit.Text;
 			
-			envioMem.ComplementoServicos[rpsSeq].Quantidade = decimal.Parse(tbQuantidadeit.Text);
-			envioMem.ComplementoServicos[rpsSeq].ValorUnitario = decimal.Parse(tbValorUnitarioit.Text);
-			envioMem.ComplementoServicos[rpsSeq].Servico.Valores.ValorServicos = decimal.Parse(tbValorServicosit.Text);
-			envioMem.ComplementoServicos[rpsSeq].Servico.Valores.ValorPis = decimal.Parse(tbValorPisit.Text);
-			envioMem.ComplementoServicos[rpsSeq].Servico.Valores.ValorCofins = decimal.Parse(tbValorCofinsit.Text);
-			envioMem.ComplementoServicos[rpsSeq].Servico.Valores.ValorInss = decimal.Parse(tbValorInssit.Text);
-			envioMem.ComplementoServicos[rpsSeq].Servico.Valores.ValorIr = decimal.Parse(tbValorIrit.Text);
-			envioMem.ComplementoServicos[rpsSeq].Servico.Valores.ValorCsll = decimal.Parse(tbValorCsllit.Text);
-			envioMem.ComplementoServicos[rpsSeq].Servico.Valores.OutrasRetencoes = decimal.Parse(tbOutrasRetencoesit.Text);
-			envioMem.ComplementoServicos[rpsSeq].Servico.Valores.ValorIss = decimal.Parse(tbValorIssit.Text);
-			envioMem.ComplementoServicos[rpsSeq].Servico.Valores.Aliquota = decimal.Parse(tbAliquotait.Text);
-			envioMem.ComplementoServicos[rpsSeq].Servico.Valores.DescontoIncondicionado = decimal.Parse(tbDescontoIncondicionadoit.Text);
-			envioMem.ComplementoServicos[rpsSeq].Servico.Valores.DescontoCondicionado = decimal.Parse(tbDescontoCondicionadoit.Text);
+			envioMem.ComplementoServicos[servicoPos].Quantidade = decimal.Parse(tbQuantidadeit.Text);
+			envioMem.ComplementoServicos[servicoPos].ValorUnitario = decimal.Parse(tbValorUnitarioit.Text);
+			envioMem.ComplementoServicos[servicoPos].Servico.Valores.ValorServicos = decimal.Parse(tbValorServicosit.Text);
+			envioMem.ComplementoServicos[servicoPos].Servico.Valores.ValorPis = decimal.Parse(tbValorPisit.Text);
+			envioMem.ComplementoServicos[servicoPos].Servico.Valores.ValorCofins = decimal.Parse(tbValorCofinsit.Text);
+			envioMem.ComplementoServicos[servicoPos].Servico.Valores.ValorInss = decimal.Parse(tbValorInssit.Text);
+			envioMem.ComplementoServicos[servicoPos].Servico.Valores.ValorIr = decimal.Parse(tbValorIrit.Text);
+			envioMem.ComplementoServicos[servicoPos].Servico.Valores.ValorCsll = decimal.Parse(tbValorCsllit.Text);
+			envioMem.ComplementoServicos[servicoPos].Servico.Valores.OutrasRetencoes = decimal.Parse(tbOutrasRetencoesit.Text);
+			envioMem.ComplementoServicos[servicoPos].Servico.Valores.ValorIss = decimal.Parse(tbValorIssit.Text);
+			envioMem.ComplementoServicos[servicoPos].Servico.Valores.Aliquota = decimal.Parse(tbAliquotait.Text);
+			envioMem.ComplementoServicos[servicoPos].Servico.Valores.DescontoIncondicionado = decimal.Parse(tbDescontoIncondicionadoit.Text);
+			envioMem.ComplementoServicos[servicoPos].Servico.Valores.DescontoCondicionado = decimal.Parse(tbDescontoCondicionadoit.Text);
 			
-			envioMem.ComplementoServicos[rpsSeq].Servico.IssRetido = sbyte.Parse(cbxIssRetidoit.Text.Substring(0,1));
-			envioMem.ComplementoServicos[rpsSeq].Servico.ResponsavelRetencao = sbyte.Parse(tbResponsavelRetencaoit.Text);
-			envioMem.ComplementoServicos[rpsSeq].Servico.ItemListaServico = tbItemListaServicoit.Text;
-			envioMem.ComplementoServicos[rpsSeq].Servico.CodigoCnae = int.Parse(tbCodigoCnaeit.Text);
-			envioMem.ComplementoServicos[rpsSeq].Servico.CodigoTributacaoMunicipio = tbCodigoTributacaoMunicipioit.Text;
-			envioMem.ComplementoServicos[rpsSeq].Servico.Discriminacao = tbDiscriminacaoit.Text;
-			envioMem.ComplementoServicos[rpsSeq].Servico.ExigibilidadeISS = sbyte.Parse(cbxExigibilidadeISSit.Text.Substring(0,1));
+			envioMem.ComplementoServicos[servicoPos].Servico.IssRetido = sbyte.Parse(cbxIssRetidoit.Text.Substring(0,1));
+			envioMem.ComplementoServicos[servicoPos].Servico.ResponsavelRetencao = sbyte.Parse(tbResponsavelRetencaoit.Text);
+			envioMem.ComplementoServicos[servicoPos].Servico.ItemListaServico = tbItemListaServicoit.Text;
+			envioMem.ComplementoServicos[servicoPos].Servico.CodigoCnae = int.Parse(tbCodigoCnaeit.Text);
+			envioMem.ComplementoServicos[servicoPos].Servico.CodigoTributacaoMunicipio = tbCodigoTributacaoMunicipioit.Text;
+			envioMem.ComplementoServicos[servicoPos].Servico.Discriminacao = tbDiscriminacaoit.Text;
+			envioMem.ComplementoServicos[servicoPos].Servico.ExigibilidadeISS = sbyte.Parse(cbxExigibilidadeISSit.Text.Substring(0,1));
 			// The incidence municipality comes from the receipt's box, not an item box, and is
 			// left unchanged when empty.
 			if(tbMunicipioIncidencia.Text != "")
 			{
-				envioMem.ComplementoServicos[rpsSeq].Servico.MunicipioIncidencia = int.Parse(tbMunicipioIncidencia.Text);
+				envioMem.ComplementoServicos[servicoPos].Servico.MunicipioIncidencia = int.Parse(tbMunicipioIncidencia.Text);
 			}
-			envioMem.ComplementoServicos[rpsSeq].Observacao = tbObservacaoit.Text;
+			envioMem.ComplementoServicos[servicoPos].Observacao = tbObservacaoit.Text;
 
-            		tbPosicaoItens.Text = envioMem.ComplementoServicos[rpsSeq].SeqServico + "/" + (UltimoServicoPos()+1).ToString();
+            		tbPosicaoItens.Text = envioMem.ComplementoServicos[servicoPos].SeqServico + "/" + (UltimoServicoPos()+1).ToString();
 	                int count = 0;
 			
 	                // The grid's placeholder new row is excluded from the count.
@@ -380,12 +380,12 @@ namespace testador2
 	                // from the item. Rows are read by index, which assumes the placeholder is
 	                // last. An empty name cell throws on ToString; an empty
 	                // value cell gives an empty value.
-	                envioMem.ComplementoServicos[rpsSeq].Complemento = new nfsetipos.tcComplemento[count];
+	                envioMem.ComplementoServicos[servicoPos].Complemento = new nfsetipos.tcComplemento[count];
 	                for (int i = 0; i < count; i++)
 	                {
-	                    envioMem.ComplementoServicos[rpsSeq].Complemento[i] = new nfsetipos.tcComplemento();
-	                    envioMem.ComplementoServicos[rpsSeq].Complemento[i].Nome = dgvCompServ[0,i].Value.ToString();
-	                    envioMem.ComplementoServicos[rpsSeq].Complemento[i].Valor = Convert.ToString(dgvCompServ[1,i].Value);
+	                    envioMem.ComplementoServicos[servicoPos].Complemento[i] = new nfsetipos.tcComplemento();
+	                    envioMem.ComplementoServicos[servicoPos].Complemento[i].Nome = dgvCompServ[0,i].Value.ToString();
+	                    envioMem.ComplementoServicos[servicoPos].Complemento[i].Valor = Convert.ToString(dgvCompServ[1,i].Value);
 	                }	
 			// Totals are recomputed after the item is stored so the receipt boxes include it.
 			CalculaTotalAbrasf();	

@@ -544,7 +544,7 @@ namespace testador2
             }
 
             int registro = 0;
-            bool zcheck = false;
+            bool temAbrasf = false;
 
 
             // Counts the filled rows of the batch complement grid and notes whether one is named
@@ -557,7 +557,7 @@ namespace testador2
                 {
                     if (dgvCompLote[0, jz].Value.ToString() == "ABRASF")
                     {
-                        zcheck = true;
+                        temAbrasf = true;
                     }
                     registro++;
                 }
@@ -565,7 +565,7 @@ namespace testador2
 
             // With no "ABRASF" row, one extra slot is reserved so that entry is always present.
             // Example: 2 grid rows without it give 3 entries, the last one being ABRASF.
-            if (!(zcheck))
+            if (!(temAbrasf))
             {
                 registro++;
             }
@@ -575,7 +575,7 @@ namespace testador2
 
             // A grid row named "ABRASF" keeps its position, but its value is always replaced by
             // the checkbox state, "true" or "false".
-            if (zcheck)
+            if (temAbrasf)
             {
                 for (int jz = 0; jz < registro; jz++)
                 {
@@ -627,9 +627,9 @@ namespace testador2
             // then writes the file. The 512000 is only the initial capacity, and the stream grows
             // past it if needed.
             MemoryStream stream = new MemoryStream(512000);
-            XmlSerializer namespace1 = new XmlSerializer(typeof(BeltaroEnviarLoteRpsEnvio));
+            XmlSerializer serializer = new XmlSerializer(typeof(BeltaroEnviarLoteRpsEnvio));
 
-            namespace1.Serialize(stream, valor);
+            serializer.Serialize(stream, valor);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
             byte[] buffer = new byte[stream.Length];
             stream.Read(buffer, 0, (int)stream.Length);

@@ -47,7 +47,7 @@ namespace testador2
         private System.Windows.Forms.TextBox tbCodigoPaisServico;
         private System.Windows.Forms.Label label88;
         private System.Windows.Forms.TextBox tbCodigoPaisTomador;
-        private System.Windows.Forms.CheckBox ckbValixaXml;
+        private System.Windows.Forms.CheckBox ckbValidaXml;
         private System.Windows.Forms.Button btnIncrementaLote;
         private System.Windows.Forms.Button btnIncrementaRps;
         private System.Windows.Forms.ComboBox cbxTipo;
@@ -359,7 +359,7 @@ namespace testador2
             doc.Load(ofd.FileName);
             // Schema validation runs on the loaded document before deserialization, and only when
             // the checkbox is ticked.
-            if (ckbValixaXml.Checked)
+            if (ckbValidaXml.Checked)
             {
                 ValidadorXml.ValidaXML("http://www.beltaro.com.br/nfse_beltaro.xsd", "nfse_beltaro.xsd", doc);
             }
